@@ -1,0 +1,7 @@
+namespace Brinofen.Web.UI.Areas.Administration.DataExport.Api.Models
+{
+    public class ExecuteDataExportResult
+    {
+        public ExecuteDataExportStatus Status { get; set; }
+    }
+}
