@@ -1,0 +1,51 @@
+// Stand-in for the back-office service tier's database: one in-memory store shared by every
+// stand-in service for the life of the process, filled at start from the JSON data file that the
+// StandInDataFile setting names (a path relative to the application's base directory).
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace Brinofen.Stubs
+{
+    public static class Store
+    {
+        private static readonly Lazy<JObject> Data = new Lazy<JObject>(Load);
+        private static readonly ConcurrentDictionary<string, object> Tables = new ConcurrentDictionary<string, object>();
+
+        /// <summary>Held by commands while they change a table.</summary>
+        public static readonly object Sync = new object();
+
+        /// <summary>The rows of a table, read once from the data file's array of that name.</summary>
+        public static List<T> Table<T>(string name)
+        {
+            return (List<T>)Tables.GetOrAdd(name, n => Data.Value[n]?.ToObject<List<T>>() ?? new List<T>());
+        }
+
+        /// <summary>One stored value of the data file's "settings" object.</summary>
+        public static T Setting<T>(string name)
+        {
+            var value = Data.Value["settings"]?[name];
+            return value == null ? default(T) : value.ToObject<T>();
+        }
+
+        public static long NextId<T>(IEnumerable<T> rows, Func<T, long> id)
+        {
+            return rows.Select(id).DefaultIfEmpty(0).Max() + 1;
+        }
+
+        private static JObject Load()
+        {
+            var file = ConfigurationManager.AppSettings["StandInDataFile"];
+            if (string.IsNullOrEmpty(file))
+            {
+                return new JObject();
+            }
+
+            return JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)));
+        }
+    }
+}
