@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
 namespace Brinofen.Stubs
@@ -45,7 +46,12 @@ namespace Brinofen.Stubs
                 return new JObject();
             }
 
-            return JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)));
+            // "@today", "@today-3" or "@today+2" stand for dates relative to the day the program starts.
+            var text = Regex.Replace(
+                File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)),
+                "\"@today([+-][0-9]+)?\"",
+                m => "\"" + DateTime.Today.AddDays(m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0).ToString("yyyy-MM-ddTHH:mm:ss") + "\"");
+            return JObject.Parse(text);
         }
     }
 }

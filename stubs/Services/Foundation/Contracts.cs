@@ -19,6 +19,8 @@ namespace Brinofen.Foundation.Services.Contracts.QueryServices
     {
         /// <summary>The stored translations of a page (section) in a culture, by key.</summary>
         Dictionary<string, string> GetPageTranslation(string page, string culture);
+
+        int GetLocalisationVersion();
     }
 
     public interface IAppSettingsQueryService

@@ -114,5 +114,13 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Models
         public virtual string DatePickerCalendarLabel { get { return "Date"; } }
         public virtual string DatePickerCancelButtonText { get { return "Cancel"; } }
         public virtual string DatePickerConfirmButtonText { get { return "Apply"; } }
+        /// <summary>
+        /// Notification areas. OverdueOrderLayout takes the order's display id ({0}) and vendor
+        /// name ({1}).
+        /// </summary>
+        public virtual string OrderDeliveryChecksRequired { get { return "Order Delivery Checks Required"; } }
+        public virtual string OverdueOrderLayout { get { return "Order #{0} from {1}"; } }
+        public virtual string ClickForMore { get { return "Click for more..."; } }
+        public virtual string ASNDiscrepancy { get { return "ASN Discrepancy"; } }
     }
 }

@@ -3,6 +3,20 @@ using System.Web;
 
 namespace Brinofen.Web.UI.Areas.Inventory.Order.Api.Models
 {
+    /// <summary>
+    /// Where an order stands, by the numbers the service tier stores.
+    /// </summary>
+    public enum OrderStatus
+    {
+        Open = 0,
+        Placed = 1,
+        CompletedPendingShipment = 2,
+        Shipped = 3,
+        Received = 4,
+        AutoReceived = 5,
+        Cancelled = 6
+    }
+
     public enum OrderTransmissionStatus
     {
         /// <summary>

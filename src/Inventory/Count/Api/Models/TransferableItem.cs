@@ -1,0 +1,9 @@
+namespace Brinofen.Web.UI.Areas.Inventory.Count.Api.Models
+{
+    /// <summary>
+    /// An item a transfer request carries.
+    /// </summary>
+    public class TransferableItem
+    {
+    }
+}
