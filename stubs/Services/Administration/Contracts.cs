@@ -18,6 +18,7 @@ namespace Brinofen.Administration.Services.Contracts.QueryServices
     {
         EntityResponse GetById(long id);
         IEnumerable<EntityResponse> GetAll();
+        long GetAutoNotificationLanguagePreference(long entityId);
     }
 }
 
@@ -85,6 +86,8 @@ namespace Brinofen.Administration.Services.Contracts.Responses
         public string Number { get; set; }
         public long? ParentId { get; set; }
         public long EntityTypeId { get; set; }
+        public bool CanZeroSuggestedQty { get; set; }
+        public byte CanEditBuildTo { get; set; }
     }
 
     public class SecurityGroupResponse

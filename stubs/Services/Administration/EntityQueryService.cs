@@ -24,8 +24,15 @@ namespace Brinofen.Administration.Services
                 Name = x.Name,
                 Number = x.Number,
                 ParentId = x.ParentId,
-                EntityTypeId = x.EntityTypeId
+                EntityTypeId = x.EntityTypeId,
+                CanZeroSuggestedQty = x.CanZeroSuggestedQty,
+                CanEditBuildTo = x.CanEditBuildTo
             }).ToList();
+        }
+
+        public long GetAutoNotificationLanguagePreference(long entityId)
+        {
+            return Store.Table<StoredEntity>("entities").FirstOrDefault(x => x.Id == entityId)?.AutoNotificationLanguageId ?? throw new MissingResourceException("Entity not found.");
         }
     }
 }

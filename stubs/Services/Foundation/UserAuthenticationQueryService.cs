@@ -28,6 +28,9 @@ namespace Brinofen.Foundation.Services
         public long? ParentId { get; set; }
         public long EntityTypeId { get; set; }
         public double? TimeZoneOffset { get; set; }
+        public bool CanZeroSuggestedQty { get; set; }
+        public byte CanEditBuildTo { get; set; }
+        public long AutoNotificationLanguageId { get; set; }
     }
 
     public class StoredConfiguration
