@@ -1,5 +1,5 @@
 // Stand-in for the service tier's audit log: each audit entry is kept in the shared store's
-// "auditEntries" table.
+// "auditEntries" table and written to the program's log.
 using System;
 using Brinofen.Services.Shared.Auditing.Enums;
 using Brinofen.Services.Shared.Auditing.Interfaces;
@@ -34,6 +34,7 @@ namespace Brinofen.Services.Shared.Auditing
                     Area = area,
                     Description = description
                 });
+                Console.WriteLine("Audit {0} by {1} at entity {2}: {3} - {4}", auditEvent, user?.UserName, user?.CurrentEntityId, area, description);
             }
         }
     }
