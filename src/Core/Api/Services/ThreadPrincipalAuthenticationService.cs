@@ -46,7 +46,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
 
                 // The key includes the request timestamp, so each request looks the user up afresh
                 // and the one-minute entry only spares repeat reads within that request.
-                var key = string.Format("CurrentBusinessUser_{0}_{1:s}", identity.UserId, HttpContext.Current.Timestamp);
+                var key = string.Format("CurrentBusinessUser_{0}_{1:o}", identity.UserId, HttpContext.Current.Timestamp);
                 var user = MemoryCache.Default.Get(key) as BusinessUser;
                 if (user == null)
                 {
