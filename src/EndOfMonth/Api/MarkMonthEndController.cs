@@ -4,7 +4,6 @@ using Brinofen.Administration.Services.Contracts.QueryServices;
 using Brinofen.Financial.Services.Contracts.CommandServices;
 using Brinofen.Financial.Services.Contracts.QueryServices;
 using Brinofen.Foundation.Services.Contracts.QueryServices;
-using Brinofen.Inventory.Services.Models;
 using Brinofen.Web.UI.Areas.Core.Api.Interfaces;
 using Brinofen.Web.UI.Areas.Core.Api.Models;
 using Brinofen.Web.UI.Areas.EndOfMonth.Api.Models;
@@ -18,6 +17,8 @@ using Task = Brinofen.Web.UI.Areas.Core.Api.Models.Task;
 
 namespace Brinofen.Web.UI.Areas.EndOfMonth.Api
 {
+  using Financial = Brinofen.Financial;
+
   [Config.WebApi.Permission(Task.Administration_EndOfMonth_AllowAccess)]
   public class MarkMonthEndController : RESTController
   {

@@ -4,6 +4,8 @@ using System;
 
 namespace Brinofen.Web.UI.Areas.EndOfMonth.Api.Models
 {
+    using Financial = Brinofen.Financial;
+
     public class EndOfMonthApiAttributes : IConfigureAutoMapping
     {
         public long EndOfMonthStatusCheckId { get; set; }

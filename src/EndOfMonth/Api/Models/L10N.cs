@@ -9,7 +9,7 @@ namespace Brinofen.Web.UI.Areas.EndOfMonth.Api.Models
     /// caller must change with it. The getters are virtual so a subclass can override any single
     /// label and inherit the rest.
     /// </summary>
-    [Translation(pageName: "EndOfMonth")]
+    [Translation("EndOfMonth")]
     public class L10N
     {
         #region "Global Keys"
