@@ -78,7 +78,6 @@ namespace Brinofen.Web.UI.Tests
                 HttpContext.Current = new HttpContext(
                     new HttpRequest(string.Empty, request.RequestUri.ToString(), request.RequestUri.Query.TrimStart('?')),
                     new HttpResponse(new StringWriter()));
-                Thread.CurrentPrincipal = new GenericPrincipal(new GenericIdentity(string.Empty), new string[0]);
                 var context = request.GetRequestContext();
                 request.SetRequestContext(new WebHostLikeRequestContext
                 {

@@ -15,8 +15,8 @@ namespace Brinofen.Web.UI
             config.Formatters.Remove(config.Formatters.XmlFormatter);
 
             config.DependencyResolver = new StructureMapDependencyResolver(ContainerConfig.Create());
+            config.MessageHandlers.Add(new TokenAuthenticationHandler());
 
-            config.Filters.Add(new TokenAuthenticationFilterAttribute());
             config.Filters.Add(new AuthorizeAttribute());
             config.Filters.Add(new ErrorMessageExceptionFilterAttribute());
         }

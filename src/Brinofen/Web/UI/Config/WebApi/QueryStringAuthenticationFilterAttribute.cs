@@ -1,8 +1,11 @@
 namespace Brinofen.Web.UI.Config.WebApi
 {
+    using System;
     using System.Linq;
     using System.Net.Http;
     using System.Net.Http.Headers;
+    using System.Threading;
+    using System.Threading.Tasks;
     using System.Web.Http.Filters;
     using System.Web.Http.Results;
 
@@ -10,24 +13,30 @@ namespace Brinofen.Web.UI.Config.WebApi
     /// The token authentication for links a browser opens itself: the token comes in the query
     /// string's "token" value, and a request without a valid one is answered 401.
     /// </summary>
-    public class QueryStringAuthenticationFilterAttribute : TokenAuthenticationFilterAttribute
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method)]
+    public class QueryStringAuthenticationFilterAttribute : Attribute, IAuthenticationFilter
     {
-        protected override string ReadToken(HttpRequestMessage request)
+        public bool AllowMultiple => false;
+
+        public Task AuthenticateAsync(HttpAuthenticationContext context, CancellationToken cancellationToken)
         {
-            return request.GetQueryNameValuePairs()
-                .Where(x => string.Equals(x.Key, TokenName, System.StringComparison.OrdinalIgnoreCase))
+            var token = context.Request.GetQueryNameValuePairs()
+                .Where(x => string.Equals(x.Key, TokenAuthenticationHandler.TokenName, StringComparison.OrdinalIgnoreCase))
                 .Select(x => x.Value)
                 .FirstOrDefault();
-        }
-
-        protected override void OnNoValidToken(HttpAuthenticationContext context)
-        {
-            if (context.Principal?.Identity is BaseIdentity)
+            TokenAuthenticationHandler.Authenticate(context.Request, token);
+            context.Principal = context.Request.GetRequestContext().Principal;
+            if (!(context.Principal?.Identity is BaseIdentity))
             {
-                return;
+                context.ErrorResult = new UnauthorizedResult(new AuthenticationHeaderValue[0], context.Request);
             }
 
-            context.ErrorResult = new UnauthorizedResult(new AuthenticationHeaderValue[0], context.Request);
+            return Task.FromResult(0);
+        }
+
+        public Task ChallengeAsync(HttpAuthenticationChallengeContext context, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(0);
         }
     }
 }
