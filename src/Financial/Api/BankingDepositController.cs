@@ -1,10 +1,10 @@
 using AutoMapper;
-using Mx.Administration.Services.Contracts.Requests;
-using Mx.Financial.Services.Contracts.CommandServices;
-using Mx.Financial.Services.Contracts.QueryServices;
-using Mx.Foundation.Services.Contracts.QueryServices;
-using Mx.Services.Shared.Auditing.Interfaces;
-using Mx.Services.Shared.Contracts.Services;
+using Brinofen.Administration.Services.Contracts.Requests;
+using Brinofen.Financial.Services.Contracts.CommandServices;
+using Brinofen.Financial.Services.Contracts.QueryServices;
+using Brinofen.Foundation.Services.Contracts.QueryServices;
+using Brinofen.Services.Shared.Auditing.Interfaces;
+using Brinofen.Services.Shared.Contracts.Services;
 using Brinofen.Web.UI.Areas.Core.Api.Interfaces;
 using Brinofen.Web.UI.Areas.Financial.Api.Models;
 using Brinofen.Web.UI.Config.Translations;
@@ -60,7 +60,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         [Route("Api/Financial/Deposits/PostSmartAndNonSmartSafeBankingDeposit")]
         public bool PostBankingDeposit([FromBody] SmartAndNonSmartBankingDeposit request, [FromUri] long userId)
         {
-            var req = _mapper.Map<Mx.Financial.Services.Contracts.Requests.SmartAndNonSmartSafeRequest>(request);
+            var req = _mapper.Map<Brinofen.Financial.Services.Contracts.Requests.SmartAndNonSmartSafeRequest>(request);
 
             var user = _authenticationService.User;
             req.User = _mapper.Map<BasicUserRequest>(user);
@@ -73,7 +73,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         public bool PostBankingDepositReplace([FromBody] SmartAndNonSmartBankingDeposit request)
         
         {
-            var req = _mapper.Map<Mx.Financial.Services.Contracts.Requests.SmartAndNonSmartSafeRequest>(request);
+            var req = _mapper.Map<Brinofen.Financial.Services.Contracts.Requests.SmartAndNonSmartSafeRequest>(request);
             var user = _authenticationService.User;
             req.User = _mapper.Map<BasicUserRequest>(user);
 
@@ -84,7 +84,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         [Route("Api/Financial/Deposits/PostAchDetail")]
         public long PostAchDetail([FromBody] Models.AchDetail request)
         {
-            var req = _mapper.Map <Mx.Financial.Services.Contracts.Responses.AchDetailRequest>(request);
+            var req = _mapper.Map <Brinofen.Financial.Services.Contracts.Responses.AchDetailRequest>(request);
 
             return _bankingDepositCommandService.SaveOrUpdateAchDetail(req);
         }

@@ -89,7 +89,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
 
             if (bankingClose.Tax.HasValue)
             {
-                bankingClose.NetTax = bankingClose.Tax.Value - bankingClose.ThirdPartyTax;
+                bankingClose.NetTax = (decimal)bankingClose.Tax.Value - bankingClose.ThirdPartyTax;
             }
 
             return bankingClose;

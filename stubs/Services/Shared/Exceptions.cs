@@ -10,4 +10,12 @@ namespace Brinofen.Services.Shared.Exceptions
         {
         }
     }
+
+    /// <summary>A rule of the request's state does not hold; the web application answers 412.</summary>
+    public class PreconditionFailedException : Exception
+    {
+        public PreconditionFailedException(string message) : base(message)
+        {
+        }
+    }
 }

@@ -23,6 +23,10 @@ namespace Brinofen.Web.UI.Config.WebApi
             {
                 context.Response = context.Request.CreateResponse(HttpStatusCode.NotFound, new ErrorMessage(exception.Message));
             }
+            else if (exception is PreconditionFailedException)
+            {
+                context.Response = context.Request.CreateResponse(HttpStatusCode.PreconditionFailed, new ErrorMessage(exception.Message));
+            }
             else if (exception is InvalidCredentialsException)
             {
                 context.Response = context.Request.CreateResponse(HttpStatusCode.Unauthorized, new ErrorMessage(exception.Message));

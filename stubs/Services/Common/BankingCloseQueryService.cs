@@ -1,0 +1,184 @@
+// Stand-in for the Financial service tier's banking close (finalize day) queries: the stored
+// closes, and the checks computed from the day's stored cashier deposits, deposit bags, change
+// fund counts, paid in/outs and customer sales.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brinofen.Financial.Services.Contracts.Enums;
+using Brinofen.Financial.Services.Contracts.QueryServices;
+using Brinofen.Financial.Services.Contracts.Requests;
+using Brinofen.Financial.Services.Contracts.Responses;
+using Brinofen.Stubs;
+using static Brinofen.Financial.Services.CashManagementData;
+
+namespace Brinofen.Financial.Services
+{
+    public class BankingCloseQueryService : IBankingCloseQueryService
+    {
+        public DateTime GetDefaultBankingDate(long entityId)
+        {
+            lock (Store.Sync)
+            {
+                var last = GetLastAuthorisedBankingCloseDayByEntity(entityId);
+                return last.HasValue ? last.Value.AddDays(1) : StoreTime(entityId).Date.AddDays(-1);
+            }
+        }
+
+        public DateTime? GetLastAuthorisedBankingCloseDayByEntity(long entityId)
+        {
+            lock (Store.Sync)
+            {
+                return Closes.Where(x => x.EntityId == entityId && x.Authorised).Select(x => (DateTime?)x.BankingDate).Max();
+            }
+        }
+
+        public bool ValidateDayIsFinalized(long entityId, DateTime businessDay)
+        {
+            lock (Store.Sync)
+            {
+                return CloseOf(entityId, businessDay)?.Authorised == true;
+            }
+        }
+
+        public DateTime? GetOldestPaidInOutsWithMissingCategories(long entityId, DateTime afterDate, DateTime businessDay) =>
+            OldestPaidInOut(entityId, afterDate, businessDay, x => x.PettyCashTypeId <= 0);
+
+        public DateTime? GetOldestPaidInOutsWithMissingCashier(long entityId, DateTime afterDate, DateTime businessDay) =>
+            OldestPaidInOut(entityId, afterDate, businessDay, x => x.ClerkId <= 0);
+
+        public DateTime? GetOldestPaidInOutsWithMissingDescription(long entityId, DateTime afterDate, DateTime businessDay) =>
+            OldestPaidInOut(entityId, afterDate, businessDay, x => string.IsNullOrWhiteSpace(x.Comments));
+
+        public BankingCloseResponse UpdateAndGetBankingClose(long entityId, DateTime bankingDate)
+        {
+            lock (Store.Sync)
+            {
+                var close = CloseOf(entityId, bankingDate);
+                if (close == null)
+                {
+                    if (!Sales.Any(x => x.EntityId == entityId && x.BusinessDay == bankingDate.Date) && !CashDepositsOf(entityId, bankingDate).Any())
+                    {
+                        return null;
+                    }
+
+                    Closes.Add(close = new BankingCloseResponse { Id = Store.NextId(Closes, x => x.Id), EntityId = entityId, BankingDate = bankingDate.Date });
+                }
+
+                if (!close.Authorised)
+                {
+                    Recalculate(close);
+                }
+
+                return close;
+            }
+        }
+
+        public BankingCloseResponse GetBankingClose(long entityId, DateTime bankingDate)
+        {
+            lock (Store.Sync)
+            {
+                return CloseOf(entityId, bankingDate);
+            }
+        }
+
+        public decimal GetThirdPartyTax(long entityId, DateTime bankingDate)
+        {
+            lock (Store.Sync)
+            {
+                return Sales.Where(x => x.EntityId == entityId && x.BusinessDay == bankingDate.Date).Sum(x => x.ThirdPartyTax);
+            }
+        }
+
+        public IEnumerable<FinancialLinkedGroupResponse> GetFinancialLinkedGroupsForBankingClose(long entityId, long bankingCloseId)
+        {
+            lock (Store.Sync)
+            {
+                var close = Close(entityId, bankingCloseId);
+                return GroupTotals(x => x.InFinalizeDay, Enumerable.Empty<DepositLine>(), CloseLines.Where(x => x.BankingCloseId == close.Id));
+            }
+        }
+
+        public IEnumerable<FinancialLinkedGroupResponse> GetFinancialLinkedGroupsForDailySummary(long entityId, DateTime businessDate)
+        {
+            lock (Store.Sync)
+            {
+                return GroupTotals(x => x.InDailySummary, LinesOf(CashDepositsOf(entityId, businessDate)));
+            }
+        }
+
+        public IEnumerable<CashDepositResponse> GetCashierSummary(long entityId, DateTime bankingDate)
+        {
+            lock (Store.Sync)
+            {
+                return CashDepositsOf(entityId, bankingDate).Select(ToResponse).ToList();
+            }
+        }
+
+        public bool ValidateCashiersAreNotOpen(long entityId, DateTime businessDay) =>
+            Check(() => CashDepositsOf(entityId, businessDay).All(x => x.Closed));
+
+        public bool ValidateCashiersAreAuthorized(long entityId, DateTime businessDay) =>
+            Check(() => CashDepositsOf(entityId, businessDay).All(x => x.Authorized == 1));
+
+        public bool ValidateBankingDepositExists(long entityId, DateTime businessDay) =>
+            Check(() => DepositsOf(entityId, businessDay).Any());
+
+        public bool ValidatePaidInOutsHaveCategories(long entityId, DateTime businessDay) =>
+            Check(() => PaidInOutsOf(entityId, businessDay).All(x => x.PettyCashTypeId > 0));
+
+        public bool ValidatePaidInOutsHaveDescription(long entityId, DateTime businessDay) =>
+            Check(() => PaidInOutsOf(entityId, businessDay).All(x => !string.IsNullOrWhiteSpace(x.Comments)));
+
+        public bool ValidatePaidInOutsHaveCashiers(long entityId, DateTime businessDay) =>
+            Check(() => PaidInOutsOf(entityId, businessDay).All(x => x.ClerkId > 0));
+
+        public bool ValidateDepositAmountsMatchExpected(long entityId, DateTime businessDay) =>
+            Check(() => Deposited(entityId, businessDay) == ExpectedDeposit(entityId, businessDay));
+
+        public bool ValidateChangeFundIsAuthorized(long entityId, DateTime businessDay) =>
+            Check(() => FloatCounts.Any(x => x.EntityId == entityId && x.FloatDate == businessDay.Date
+                && x.BankingTypeId == (int)ChangeFundType.Closing && x.Authorised));
+
+        public bool ValidateTBCOutsideSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
+            Check(() => CustomerSalesOf(entityId, businessDay).Where(x => x.Type == 1 || x.Type == 2).All(x => x.CustomerId.HasValue));
+
+        public bool ValidateCollectedSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
+            Check(() => CustomerSalesOf(entityId, businessDay).Where(x => x.Type == 3).All(x => x.CustomerId.HasValue));
+
+        public bool ValidateDayIsNotAlreadyAuthorized(long entityId, DateTime businessDay) => !ValidateDayIsFinalized(entityId, businessDay);
+
+        public bool ValidateNoRefundTBCsExistThatCannotBeRemoved(long entityId, DateTime businessDay) =>
+            Check(() => !CustomerSalesOf(entityId, businessDay).Any(x => x.Type == 1 && x.Refunded && x.PaidAmount > 0));
+
+        public void RemoveRefundsThatCanBeRemoved(long entityId, DateTime businessDay)
+        {
+            lock (Store.Sync)
+            {
+                CustomerSales.RemoveAll(x => x.EntityId == entityId && x.BusinessDay == businessDay.Date
+                    && x.Type == 1 && x.Refunded && x.PaidAmount == 0);
+            }
+        }
+
+        public IEnumerable<DateTime> GetUnFinalizedDaysByDateRange(EndOfMonthApiAttributesRequest request)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        private static bool Check(Func<bool> rule)
+        {
+            lock (Store.Sync)
+            {
+                return rule();
+            }
+        }
+
+        private static DateTime? OldestPaidInOut(long entityId, DateTime afterDate, DateTime businessDay, Func<PaidInOut, bool> missing)
+        {
+            lock (Store.Sync)
+            {
+                return PaidInOuts.Where(x => x.EntityId == entityId && x.BusinessDay >= afterDate.Date && x.BusinessDay <= businessDay.Date)
+                    .Where(missing).Select(x => (DateTime?)x.BusinessDay).Min();
+            }
+        }
+    }
+}
