@@ -25,7 +25,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         private readonly IConfigurationService _configurationService;
         private readonly IBankingDepositCommandService _bankingDepositCommandService;
         private readonly ITranslationService _translationService;
-        private L10N l10n;
+        private L10N _l10n;
+        private L10N l10n => _l10n ?? (_l10n = _translationService.Translate<L10N>(_authenticationService.User.Culture));
 
         public BankingDepositController(
             IMapper mapper,
@@ -45,7 +46,6 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             _configurationService = configurationService;
             _bankingDepositCommandService = bankingDepositCommandService;
             _translationService = translationService;
-            l10n = _translationService.Translate<L10N>(_authenticationService.User.Culture);
         }
 
         [Permission(Core.Api.Models.Task.Financial_CashManagement_CanAccess)]

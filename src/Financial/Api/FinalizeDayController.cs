@@ -42,7 +42,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         /// Resolved once per controller instance from the signed-in user's culture, so every
         /// validation message comes back in that user's language.
         /// </summary>
-        private L10N l10n;
+        private L10N _l10n;
+        private L10N l10n => _l10n ?? (_l10n = _translationService.Translate<L10N>(_authenticationService.User.Culture));
                                                 
         public FinalizeDayController(IMapper mapper, IAuthenticationService authenticationService, IUserAuthenticationQueryService userAuthService, IBankingCloseQueryService bankingCloseQueryService, IBankingCloseCommandService bankingCloseCommandService, IConfigurationService configurationService, IBankingDepositCommandService bankingDepositCommandService, ITranslationService translationService, IReportingService reportingService, IWorkflowQueryService workflowQueryService) : base(userAuthService)
         {
@@ -55,9 +56,6 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             _translationService = translationService;
             _reportingService = reportingService;
             _workflowQueryService = workflowQueryService;
-            // Reads the current user during construction, so a controller can only be built once
-            // authentication has set the user.
-            l10n = _translationService.Translate<L10N>(_authenticationService.User.Culture);
         }
 
         [Permission(Task.Financial_CashManagement_CanAccess)]

@@ -270,7 +270,7 @@ namespace Brinofen.Financial.Services
 
     public class BankingCloseCommandService : IBankingCloseCommandService
     {
-        /// <summary>The close's group amounts from the lines of the cashier deposits closed on the banking date.</summary>
+        /// <summary>The group amounts of a close not yet authorised from the lines of the cashier deposits closed on the banking date.</summary>
         public void UpdateBankingCloseAmounts(long entityId, long bankingCloseId, DateTime bankingDate) =>
             UpdateAmounts(entityId, bankingCloseId, x => x.CloseDate?.Date == bankingDate.Date);
 
@@ -318,6 +318,11 @@ namespace Brinofen.Financial.Services
             lock (Store.Sync)
             {
                 var close = Close(entityId, bankingCloseId);
+                if (close.Authorised)
+                {
+                    return;
+                }
+
                 CloseLines.RemoveAll(x => x.BankingCloseId == close.Id);
                 CloseLines.AddRange(LinesOf(CashDeposits.Where(x => x.EntityId == entityId).Where(settled))
                     .GroupBy(x => x.FinancialGroupId)
