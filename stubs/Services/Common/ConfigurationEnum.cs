@@ -1,14 +1,15 @@
-// Stand-in for the service tier's configuration identifiers: the names the web application asks for.
+// Stand-in for the service tier's shared configuration names: each is stored by its name in the
+// configurations table.
 namespace Brinofen.Services.Shared.Contracts.Enums
 {
     public enum ConfigurationEnum
     {
-        ManualTypeColor,
-        AutomaticTypeColor,
-        SalesItemTypeColor,
         NetSalesConfigurationAdvanced,
         FinalizeFinalizedayConfigurableTolerance,
         UseWorkflow,
-        AllowFinalizeDayToFinishWithoutWorkflowInstance
+        AllowFinalizeDayToFinishWithoutWorkflowInstance,
+        ManualTypeColor,
+        AutomaticTypeColor,
+        SalesItemTypeColor
     }
 }

@@ -1,23 +1,23 @@
-// Stand-in for the service tier's configuration service: values kept in the shared store's
-// "configurations" table (Name, EntityId, Value; entity 0 holds the defaults), the same table the
-// signed-in user's settings are read from.
+// Stand-in for the service tier's shared configuration service: values of the stored
+// configurations table ({Name, EntityId, Value}, entity 0 the default for all).
 using System.Linq;
 using Brinofen.Foundation.Services;
 using Brinofen.Services.Shared.Contracts.Enums;
+using Brinofen.Services.Shared.Contracts.Responses;
 using Brinofen.Services.Shared.Contracts.Services;
 using Brinofen.Stubs;
 
-namespace Brinofen.Services.Shared
+namespace Brinofen.Services.Shared.Services
 {
     public class ConfigurationService : IConfigurationService
     {
-        public ConfigurationValue GetConfiguration(ConfigurationEnum configuration, long entityId)
+        public ConfigurationResponse GetConfiguration(ConfigurationEnum configuration, long entityId)
         {
             lock (Store.Sync)
             {
-                var rows = Store.Table<StoredConfiguration>("configurations").Where(x => x.Name == configuration.ToString()).ToList();
-                var row = rows.FirstOrDefault(x => x.EntityId == entityId) ?? rows.FirstOrDefault(x => x.EntityId == 0);
-                return new ConfigurationValue(row?.Value);
+                string value;
+                UserAuthenticationQueryService.Configurations(entityId).TryGetValue(configuration.ToString(), out value);
+                return new ConfigurationResponse { Value = value };
             }
         }
 

@@ -5,6 +5,7 @@ namespace Brinofen.Financial.Services.Contracts.Responses
     {
         public string Number { get; set; }
         public string Name { get; set; }
+        public string TranslatedName { get; set; }
         public int SortOrder { get; set; }
     }
 }

@@ -1,14 +1,15 @@
-// Stand-in for the service tier's configuration service contract: stored configuration values read and written by name.
+// Stand-in for the service tier's shared configuration service contract.
 namespace Brinofen.Services.Shared.Contracts.Services
 {
     using Brinofen.Services.Shared.Contracts.Enums;
+    using Brinofen.Services.Shared.Contracts.Responses;
 
     public interface IConfigurationService
     {
-        /// <summary>The value stored for the entity, else the default stored for all entities (entity 0).</summary>
-        ConfigurationValue GetConfiguration(ConfigurationEnum configuration, long entityId);
+        /// <summary>The entity's stored value, or the default stored for entity 0.</summary>
+        ConfigurationResponse GetConfiguration(ConfigurationEnum configuration, long entityId);
 
-        /// <summary>Stores the default value, for all entities (entity 0).</summary>
+        /// <summary>Stores the default value (entity 0).</summary>
         void SetConfiguration(ConfigurationEnum configuration, string value);
     }
 }

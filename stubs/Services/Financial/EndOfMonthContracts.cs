@@ -74,17 +74,6 @@ namespace Brinofen.Financial.Services.Contracts.Requests
     using System;
     using System.Collections.Generic;
 
-    public class EndOfMonthApiAttributesRequest
-    {
-        public long EndOfMonthStatusCheckId { get; set; }
-        public long EntityId { get; set; }
-        public string StoreNumber { get; set; }
-        public DateTime ApplicablePeriod { get; set; }
-        public string Question { get; set; }
-        public long UserId { get; set; }
-        public string UserGuid { get; set; }
-        public string Comments { get; set; }
-    }
 
     public class EndOfMonthTemplateRequest
     {
