@@ -18,6 +18,9 @@ namespace Brinofen.Administration.Services.Contracts.QueryServices
     {
         EntityResponse GetById(long id);
         IEnumerable<EntityResponse> GetAll();
+
+        /// <summary>The stores an export task runs for.</summary>
+        IEnumerable<long> GetEntityIdsByTaskName(string taskName);
     }
 }
 

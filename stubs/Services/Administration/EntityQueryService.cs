@@ -1,4 +1,5 @@
 // Stand-in for the Administration service tier's entity queries over the stored entities.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brinofen.Administration.Services.Contracts.QueryServices;
@@ -26,6 +27,20 @@ namespace Brinofen.Administration.Services
                 ParentId = x.ParentId,
                 EntityTypeId = x.EntityTypeId
             }).ToList();
+        }
+
+        /// <summary>The stores at or below the entities the stored export task of the name is set up for.</summary>
+        public IEnumerable<long> GetEntityIdsByTaskName(string taskName)
+        {
+            var task = Store.Table<StoredExportTask>("dataExports").FirstOrDefault(x => string.Equals(x.Name, taskName, StringComparison.OrdinalIgnoreCase));
+            var entities = GetAll().ToList();
+            var ids = new List<long>(task?.EntityIds ?? new List<long>());
+            for (var i = 0; i < ids.Count; i++)
+            {
+                ids.AddRange(entities.Where(x => x.ParentId == ids[i]).Select(x => x.Id));
+            }
+
+            return entities.Where(x => ids.Contains(x.Id) && x.EntityTypeId == 4).Select(x => x.Id).ToList();
         }
     }
 }

@@ -26,6 +26,8 @@ namespace Brinofen.Foundation.Services.Contracts.QueryServices
     public interface IAppSettingsQueryService
     {
         SmartyStreetSettingsResponse GetSmartyStreetSettings();
+
+        CloudLinkStatusSettingsResponse GetCloudLinkStatusSettings();
     }
 }
 
@@ -60,6 +62,11 @@ namespace Brinofen.Foundation.Services.Contracts.Responses
         public string Geolocate { get; set; }
         public string GeolocatePrecision { get; set; }
         public string ValidateCandidates { get; set; }
+    }
+
+    public class CloudLinkStatusSettingsResponse
+    {
+        public int RefreshIntervalInSeconds { get; set; }
     }
 
     public class GlobalSettingsResponse

@@ -9,8 +9,9 @@ using Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api.Models;
 using Brinofen.Web.UI.Config.WebApi;
 using Swashbuckle.Swagger.Annotations;
 using Models = Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api.Models;
+using Task = Brinofen.Web.UI.Areas.Core.Api.Models.Task;
 
-namespace Brinofen.Web.UI.Areas.Administration.CloudLinkStatus.Api
+namespace Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api
 {
     [Permission(Task.Administration_CloudLinkStatus_CanAccess)]
     public class DailyChecksumController : RESTController
