@@ -19,6 +19,9 @@ namespace Brinofen.Administration.Services.Contracts.QueryServices
         EntityResponse GetById(long id);
         IEnumerable<EntityResponse> GetAll();
         long GetAutoNotificationLanguagePreference(long entityId);
+
+        /// <summary>The stores an export task runs for.</summary>
+        IEnumerable<long> GetEntityIdsByTaskName(string taskName);
     }
 }
 

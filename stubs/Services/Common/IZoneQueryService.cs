@@ -1,4 +1,4 @@
-// Stand-in for the Administration service tier's zone query contract.
+// Stand-in for the Administration service tier's zone queries contract.
 using System.Collections.Generic;
 using Brinofen.Administration.Services.Contracts.Responses;
 
@@ -7,8 +7,11 @@ namespace Brinofen.Administration.Services.Contracts.QueryServices
     public interface IZoneQueryService
     {
         IEnumerable<ZoneResponse> GetAll();
-        ZoneResponse GetById(long zoneId);
+
+        ZoneResponse GetById(int zoneId);
+
         IEnumerable<ZoneResponse> GetByZoneType(string zoneTypeName);
+
         IEnumerable<ZoneTypeResponse> GetZoneTypesContains(string zoneTypeName);
     }
 }

@@ -3,7 +3,7 @@ namespace Brinofen.Administration.Services.Contracts.Responses
 {
     public class ZoneResponse
     {
-        public long ZoneId { get; set; }
+        public int ZoneId { get; set; }
         public string ZoneName { get; set; }
         public ZoneTypeResponse ZoneType { get; set; }
     }

@@ -3,7 +3,7 @@ namespace Brinofen.Administration.Services.Contracts.Responses
 {
     public class ZoneTypeResponse
     {
-        public long Id { get; set; }
+        public int Id { get; set; }
         public string ZoneTypeName { get; set; }
     }
 }

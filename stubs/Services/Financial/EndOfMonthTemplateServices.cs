@@ -35,7 +35,8 @@ namespace Brinofen.Financial.Services
             lock (Store.Sync)
             {
                 var entities = Store.Table<StoredEntity>("entities");
-                var zones = Store.Table<StoredZone>("zones").Where(x => x.ZoneType?.ZoneTypeName == CountryZoneType).ToList();
+                var countryZoneIds = new ZoneQueryService().GetByZoneType(CountryZoneType).Select(x => x.ZoneId).ToList();
+                var zones = ZoneQueryService.Zones.Where(x => countryZoneIds.Contains(x.ZoneId)).ToList();
                 var entity = entities.FirstOrDefault(x => x.Id == entityId) ?? throw new MissingResourceException("Entity not found.");
 
                 // The entity's country zone is the first one holding the entity or one of its parents.
@@ -75,7 +76,7 @@ namespace Brinofen.Financial.Services
                 Id = template.Id,
                 Name = template.Name,
                 ZoneId = template.ZoneId,
-                ZoneName = Store.Table<StoredZone>("zones").FirstOrDefault(x => x.ZoneId == template.ZoneId)?.ZoneName,
+                ZoneName = ZoneQueryService.Zones.FirstOrDefault(x => x.ZoneId == template.ZoneId)?.ZoneName,
                 Sections = template.Sections.Join(Sections, x => x.EndOfMonthSectionId, x => x.EndOfMonthSectionId, (x, section) => new EndOfMonthSectionResponse
                 {
                     EndOfMonthSectionId = section.EndOfMonthSectionId,

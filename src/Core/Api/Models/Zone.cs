@@ -5,13 +5,13 @@ using Brinofen.Services.Shared;
 namespace Brinofen.Web.UI.Areas.Core.Api.Models
 {
     /// <summary>
-    /// A zone (a named group of entities, such as a country), mapped from the zone response.
+    /// A zone (a named group of entities) with its zone type.
     /// </summary>
     public class Zone : IConfigureAutoMapping
     {
-        public long ZoneId { get; set; }
-
+        public int ZoneId { get; set; }
         public string ZoneName { get; set; }
+        public ZoneType ZoneType { get; set; }
 
         public static void ConfigureAutoMapping(IMapperConfigurationExpression config)
         {
