@@ -51,9 +51,9 @@ namespace Brinofen.Web.UI.Areas.Administration.AssignVendorItems.Api.Models
         public static void ConfigureAutoMapping(IMapperConfigurationExpression config)
         {
             config.CreateMap<VendorItemZoneRuleResponse, VendorItemRule>();
-            config.CreateMap<VendorItemRule, Inventory.Services.Contracts.Requests.VendorItemZoneRuleRequest>();
+            config.CreateMap<VendorItemRule, Brinofen.Inventory.Services.Contracts.Requests.VendorItemZoneRuleRequest>();
             config.CreateMap<VendorItemEntityRuleResponse, VendorItemRule>();
-            config.CreateMap<VendorItemRule, Inventory.Services.Contracts.Requests.VendorItemEntityRuleRequest>();
+            config.CreateMap<VendorItemRule, Brinofen.Inventory.Services.Contracts.Requests.VendorItemEntityRuleRequest>();
         }
     }
 }
