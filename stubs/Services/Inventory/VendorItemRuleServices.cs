@@ -71,7 +71,7 @@ namespace Brinofen.Inventory.Services
             var rules = zoneRules.Cast<VendorItemRuleBaseResponse>()
                 .Concat(VendorItemEntityRuleService.Rules.Where(x => !x.Deleted && x.VendorCode == row.VendorCode)).ToList();
             copy.VendorName = ItemData.Vendors.FirstOrDefault(x => x.Id == row.VendorId)?.Name;
-            copy.VendorItemZoneRule = zoneRules;
+            copy.VendorItemZoneRule = zoneRules.Select(VendorItemRules.Describe).ToList();
             copy.AnyActiveRules = rules.Any(x => (x.ActiveDate ?? DateTime.MinValue) <= DateTime.Now && !x.IsExpired);
             copy.AnyUnAppliedRules = rules.Any(x => !x.ApplyDate.HasValue);
             return copy;
