@@ -1,8 +1,8 @@
 using AutoMapper;
-using Mx.Financial.Services.Contracts.CommandServices;
-using Mx.Financial.Services.Contracts.QueryServices;
-using Mx.Financial.Services.Contracts.Requests;
-using Mx.Foundation.Services.Contracts.QueryServices;
+using Brinofen.Financial.Services.Contracts.CommandServices;
+using Brinofen.Financial.Services.Contracts.QueryServices;
+using Brinofen.Financial.Services.Contracts.Requests;
+using Brinofen.Foundation.Services.Contracts.QueryServices;
 using Brinofen.Web.UI.Areas.Core.Api.Interfaces;
 using Brinofen.Web.UI.Areas.Financial.Api.Models;
 using Brinofen.Web.UI.Config.WebApi;
@@ -84,7 +84,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             var customer = _customerQueryService.GetCustomerById(entityId, id);
             if (customer == null || customer.EntityId != entityId)
             {
-                throw new Mx.Services.Shared.Exceptions.MissingResourceException("Customer not found.");
+                throw new Brinofen.Services.Shared.Exceptions.MissingResourceException("Customer not found.");
             }
 
             return new HttpResponseMessage(HttpStatusCode.OK)

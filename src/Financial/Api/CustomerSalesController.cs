@@ -47,7 +47,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         [Route("Api/Financial/CustomerSales/PostTBCFields")]
         public void PostTBCFields([FromUri] long entityId, long userId, [FromBody] TBCOutsideSaleUpdate outsideSale)
         {
-            var request = _mapper.Map<Financial.Services.Contracts.Requests.TBCOutsideSaleRequest>(outsideSale);
+            var request = _mapper.Map<Brinofen.Financial.Services.Contracts.Requests.TBCOutsideSaleRequest>(outsideSale);
             _customerSalesCommandService.UpdateTBCOutsideSale(entityId, _authenticationService.User.Id, request);
         }
 
@@ -112,7 +112,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             // payment are sent. Zero or negative amounts and unticked rows are dropped. If nothing
             // qualifies, an empty request still goes to the service.
             var filteredInvoices = invoices.Where(x => x.AppliedAmount > 0 && x.AppliedToPayment);
-            var request = _mapper.Map<IEnumerable<Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(filteredInvoices);
+            var request = _mapper.Map<IEnumerable<Brinofen.Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(filteredInvoices);
 
             // The collected sale balance is passed through as the client sent it and is not
             // recalculated here.
@@ -125,7 +125,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             // Uses the same filter as PostInvoices. Whether the remainder becomes a credit or a
             // paid-out is decided by the service from the two flags.
             var filteredInvoices = invoices.Where(x => x.AppliedAmount > 0 && x.AppliedToPayment);
-            var request = _mapper.Map<IEnumerable<Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(filteredInvoices);
+            var request = _mapper.Map<IEnumerable<Brinofen.Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(filteredInvoices);
 
             return _customerSalesCommandService.SaveInvoicesWithCreditOrPaidOut(entityId, customerId, _authenticationService.User.Id, businessDay, transactionControlInfoId, request, collectedSaleBalance, isCredit, isPaidOut);
         }
@@ -143,7 +143,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         public bool PostReverseAllocation(long userId, long customerId, long transactionControlInfoId, [FromBody] IEnumerable<CollectedSaleInvoice> invoices)
         {
             // Every posted invoice is sent with no filter, unlike the save endpoints.
-            var request = _mapper.Map<IEnumerable<Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(invoices);
+            var request = _mapper.Map<IEnumerable<Brinofen.Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>>(invoices);
 
             return _customerSalesCommandService.ReverseCollectedSale(_authenticationService.User.Id, customerId, transactionControlInfoId, request);
         }
@@ -160,7 +160,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         public bool PostReverseCredit(long userId, long customerId, long transactionControlInfoId, [FromBody] CollectedSaleInvoice invoice)
         {
             // A single invoice is mapped and reversed on its own.
-            var request = _mapper.Map<Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>(invoice);
+            var request = _mapper.Map<Brinofen.Financial.Services.Contracts.Requests.CollectedSaleInvoiceRequest>(invoice);
 
             return _customerSalesCommandService.ReverseCredit(_authenticationService.User.Id, customerId, transactionControlInfoId, request);
         }

@@ -1,10 +1,10 @@
 using AutoMapper;
-using Mx.Financial.Services.Contracts.CommandServices;
-using Mx.Financial.Services.Contracts.QueryServices;
-using Mx.Financial.Services.Contracts.Requests;
-using Mx.Foundation.Services.Contracts.QueryServices;
-using Mx.Services.Shared.Auditing.Interfaces;
-using Mx.Services.Shared.Contracts;
+using Brinofen.Financial.Services.Contracts.CommandServices;
+using Brinofen.Financial.Services.Contracts.QueryServices;
+using Brinofen.Financial.Services.Contracts.Requests;
+using Brinofen.Foundation.Services.Contracts.QueryServices;
+using Brinofen.Services.Shared.Auditing.Interfaces;
+using Brinofen.Services.Shared.Contracts;
 using Brinofen.Web.UI.Areas.Core.Api.Interfaces;
 using Brinofen.Web.UI.Areas.Core.Api.Models;
 using Brinofen.Web.UI.Areas.Financial.Api.Models;
@@ -15,7 +15,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Formatting;
 using System.Web.Http;
-using AuditEvent = Mx.Services.Shared.Auditing.Enums.AuditEvent;
+using AuditEvent = Brinofen.Services.Shared.Auditing.Enums.AuditEvent;
 
 namespace Brinofen.Web.UI.Areas.Financial.Api
 {

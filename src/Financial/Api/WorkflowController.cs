@@ -69,8 +69,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
 		{
 			// Maps the client's workflow model onto the service response type before completing
 			// it.
-			Financial.Services.Contracts.Responses.WorkflowResponse _response =
-					_mapper.Map<Financial.Services.Contracts.Responses.WorkflowResponse>(workflow);
+			Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse _response =
+					_mapper.Map<Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse>(workflow);
 			_workflowCommandService.CompleteWorkflow(_authenticationService.User.Id, entityId, _response);
 		}
 
@@ -85,14 +85,14 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
 		{
 			// Looks up the instance for the given date on the server rather than taking it from
 			// the client, then completes it exactly as CompleteWorkflow does.
-			Financial.Services.Contracts.Responses.WorkflowResponse _response = _workflowQueryService.GetInstanceByDate(entityId, workflowDate);
+			Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse _response = _workflowQueryService.GetInstanceByDate(entityId, workflowDate);
 			_workflowCommandService.CompleteWorkflow(_authenticationService.User.Id, entityId, _response);
 		}
 
 		[Route("Api/Entity/{entityId}/Financial/Workflow/GetCurrentWorkflow")]
 		public Models.Workflow GetCurrentWorkflow([FromUri] long entityId)
 		{
-			Financial.Services.Contracts.Responses.WorkflowResponse Workflow = _workflowQueryService.GetCurrentInstance(entityId);
+			Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse Workflow = _workflowQueryService.GetCurrentInstance(entityId);
 
 			// A new instance is considered only when there is none yet (a null or zero id) or when
 			// the current one has status 4.
@@ -135,14 +135,14 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
 		[Route("Api/Entity/{entityId}/Financial/Workflow/GetWorkflowByDay")]
 		public Models.Workflow GetWorkflowByDay([FromUri] long entityId, [FromUri] DateTime businessDay)
 		{
-			Financial.Services.Contracts.Responses.WorkflowResponse _response = _workflowQueryService.GetInstanceByDate(entityId, businessDay);
+			Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse _response = _workflowQueryService.GetInstanceByDate(entityId, businessDay);
 			return _mapper.Map<Models.Workflow>(_response);
 		}
 
 		[Route("Api/Entity/{entityId}/Financial/Workflow/GetTasksByDay")]
 		public IEnumerable<Models.WorkflowTask> GetTasksByDay([FromUri] long entityId, [FromUri] DateTime businessDay)
 		{
-			IEnumerable<Financial.Services.Contracts.Responses.WorkflowTaskResponse> _responses = _workflowQueryService.GetTasksForDay(entityId, businessDay);
+			IEnumerable<Brinofen.Financial.Services.Contracts.Responses.WorkflowTaskResponse> _responses = _workflowQueryService.GetTasksForDay(entityId, businessDay);
 			return _mapper.Map<IEnumerable<Models.WorkflowTask>>(_responses);
 		}
 
@@ -169,8 +169,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
 		[Route("Api/Entity/{entityId}/Financial/Workflow/RollbackWorkflow")]
 		public void PostRollbackWorkflow([FromUri] long entityId, [FromBody] WorkflowRollback workflow)
 		{
-			Financial.Services.Contracts.Responses.WorkflowResponse _response =
-					_mapper.Map<Financial.Services.Contracts.Responses.WorkflowResponse>(workflow.Instance);
+			Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse _response =
+					_mapper.Map<Brinofen.Financial.Services.Contracts.Responses.WorkflowResponse>(workflow.Instance);
 			_workflowCommandService.RollbackWorkflow(_authenticationService.User.Id, entityId, _response, workflow.RollbackReason);
 		}
 
