@@ -2,6 +2,8 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Models
 {
     using System.Collections.Generic;
 
+    using Newtonsoft.Json;
+
     /// <summary>
     /// The address service's suggestions for a typed prefix.
     /// </summary>
@@ -26,6 +28,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Models
     /// </summary>
     public class ValidatedAddress
     {
+        [JsonProperty("delivery_line_1")]
         public string StreetAddress { get; set; }
 
         public AddressComponents Components { get; set; }
@@ -35,8 +38,10 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Models
 
     public class AddressComponents
     {
+        [JsonProperty("city_name")]
         public string City { get; set; }
 
+        [JsonProperty("state_abbreviation")]
         public string State { get; set; }
 
         public string ZipCode { get; set; }
@@ -44,6 +49,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Models
 
     public class AddressMetaData
     {
+        [JsonProperty("county_name")]
         public string County { get; set; }
     }
 }
