@@ -33,20 +33,24 @@ namespace Brinofen.Financial.Services
             lock (Store.Sync)
             {
                 var saved = JObject.FromObject(request).ToObject<PettyCashWithReimburseRequest>();
-                if (saved.Id == 0)
+                var index = Transactions.FindIndex(x => x.Id == saved.Id && x.EntityId == saved.EntityId);
+                if (saved.Id != 0 && index < 0)
+                {
+                    throw new MissingResourceException("Petty cash not found.");
+                }
+
+                if (saved.TransactionDate == default(DateTime))
+                {
+                    saved.TransactionDate = index < 0 ? DateTime.Now : Transactions[index].TransactionDate;
+                }
+
+                if (index < 0)
                 {
                     saved.Id = Store.NextId(Transactions, x => x.Id);
-                    saved.TransactionDate = saved.TransactionDate == default(DateTime) ? DateTime.Now : saved.TransactionDate;
                     Transactions.Add(saved);
                 }
                 else
                 {
-                    var index = Transactions.FindIndex(x => x.Id == saved.Id && x.EntityId == saved.EntityId);
-                    if (index < 0)
-                    {
-                        throw new MissingResourceException("Petty cash not found.");
-                    }
-
                     Transactions[index] = saved;
                 }
 
