@@ -1,8 +1,7 @@
-// Stand-in for the outside address validation service (SmartyStreets' US street address API): a
-// small HTTP server on 127.0.0.1 inside the process, started on first use. GET /street-address with
-// street, city, state, zipcode and candidates answers, in that service's format, the stored
-// addresses ("addresses") that match: the same street, or one that starts with the words given, in
-// the city, state and zip code where they are given.
+// Stand-in for the outside address validation service (SmartyStreets' street address API): an HTTP
+// server on 127.0.0.1 in the process, started on first use; GET /street-address answers, in that
+// service's format, the stored "addresses" whose street is or starts with the words given, in the
+// city, state and zip code where given.
 using System;
 using System.Linq;
 using System.Net;

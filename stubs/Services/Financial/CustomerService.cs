@@ -1,8 +1,5 @@
-// Stand-in for the Financial service tier's customer services: on-account customers ("customers"),
-// the POS sales tendered to be collected or sold outside ("transactionSummaries"), the sales put on a
-// customer's account ("onAccountSales"), what was allocated against them from collected sales
-// ("onAccountSalePayments") and the customers' credit events ("customerCreditEvents"). A customer's
-// balance is computed from these: his sales, less what was written off, paid and credited.
+// Stand-in for the Financial service tier's customer services over the stored customers, POS sales
+// ("transactionSummaries"), sales on account, allocations and credit events; balances are computed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
