@@ -1,5 +1,6 @@
 // Stand-in for the Foundation service tier's application settings, read from the stored settings.
-using System;
+// The address service's settings come from the stored "smartyStreets" setting and point at the
+// local address stand-in (stubs/AddressService), which this starts.
 using Brinofen.Foundation.Services.Contracts.QueryServices;
 using Brinofen.Foundation.Services.Contracts.Responses;
 using Brinofen.Stubs;
@@ -10,7 +11,10 @@ namespace Brinofen.Foundation.Services
     {
         public SmartyStreetSettingsResponse GetSmartyStreetSettings()
         {
-            throw new NotImplementedException("issue 8");
+            var settings = Store.Setting<SmartyStreetSettingsResponse>("smartyStreets") ?? new SmartyStreetSettingsResponse();
+            settings.ValidateApiUrl = AddressServer.Serve(settings.ValidateApiUrl, settings.AuthId, settings.AuthToken);
+            settings.AutoCompleteApiUrl = AddressServer.Serve(settings.AutoCompleteApiUrl, settings.AuthId, settings.AuthToken);
+            return settings;
         }
 
         public CloudLinkStatusSettingsResponse GetCloudLinkStatusSettings()

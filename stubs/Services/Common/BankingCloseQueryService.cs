@@ -181,7 +181,7 @@ namespace Brinofen.Financial.Services
             }
         }
 
-        private static DateTime? OldestPaidInOut(long entityId, DateTime afterDate, DateTime businessDay, Func<PaidInOut, bool> missing)
+        private static DateTime? OldestPaidInOut(long entityId, DateTime afterDate, DateTime businessDay, Func<PettyCashWithReimburseRequest, bool> missing)
         {
             lock (Store.Sync)
             {

@@ -1,4 +1,4 @@
-// Stand-in for the Financial service tier's workflow instance response.
+// Stand-in for the Financial service tier's contract: one workflow instance of an entity's day.
 using System;
 
 namespace Brinofen.Financial.Services.Contracts.Responses

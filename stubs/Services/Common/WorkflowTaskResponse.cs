@@ -1,4 +1,4 @@
-// Stand-in for the Financial service tier's workflow task response.
+// Stand-in for the Financial service tier's contract: one task of a workflow instance.
 namespace Brinofen.Financial.Services.Contracts.Responses
 {
     public class WorkflowTaskResponse

@@ -8,6 +8,7 @@ using System.Linq;
 using Brinofen.Administration.Services;
 using Brinofen.Administration.Services.Contracts.Responses;
 using Brinofen.Financial.Services.Contracts.Enums;
+using Brinofen.Financial.Services.Contracts.Requests;
 using Brinofen.Financial.Services.Contracts.Responses;
 using Brinofen.Foundation.Services;
 using Brinofen.Services.Shared.Exceptions;
@@ -165,16 +166,6 @@ namespace Brinofen.Financial.Services
             public int Transactions { get; set; }
         }
 
-        public class PaidInOut
-        {
-            public long Id { get; set; }
-            public long EntityId { get; set; }
-            public DateTime BusinessDay { get; set; }
-            public int PettyCashTypeId { get; set; }
-            public decimal TotalAmount { get; set; }
-            public string Comments { get; set; }
-            public int ClerkId { get; set; }
-        }
 
         /// <summary>A to-be-collected (Type 1) or outside (Type 2) sale on account, or a collected one (Type 3).</summary>
         public class CustomerSale
@@ -207,7 +198,7 @@ namespace Brinofen.Financial.Services
         public static List<AchDetailResponse> AchDetails => Store.Table<AchDetailResponse>("achDetails");
         public static List<GLAccount> GLAccounts => Store.Table<GLAccount>("glAccounts");
         public static List<Sale> Sales => Store.Table<Sale>("sales");
-        public static List<PaidInOut> PaidInOuts => Store.Table<PaidInOut>("pettyCash");
+        public static List<PettyCashWithReimburseRequest> PaidInOuts => Store.Table<PettyCashWithReimburseRequest>("pettyCash");
         public static List<CustomerSale> CustomerSales => Store.Table<CustomerSale>("customerSales");
         public static List<BankingCloseResponse> Closes => Store.Table<BankingCloseResponse>("bankingCloses");
 
@@ -220,7 +211,7 @@ namespace Brinofen.Financial.Services
         public static IEnumerable<FloatMovement> MovementsOf(long entityId, DateTime day) =>
             FloatMovements.Where(x => x.EntityId == entityId && x.FloatDate == day.Date && !x.Deleted);
 
-        public static IEnumerable<PaidInOut> PaidInOutsOf(long entityId, DateTime day) =>
+        public static IEnumerable<PettyCashWithReimburseRequest> PaidInOutsOf(long entityId, DateTime day) =>
             PaidInOuts.Where(x => x.EntityId == entityId && x.BusinessDay == day.Date);
 
         public static IEnumerable<CustomerSale> CustomerSalesOf(long entityId, DateTime day) =>
