@@ -11,12 +11,18 @@ namespace Brinofen.Inventory.Services.Contracts.QueryServices
         IEnumerable<DeliveryResponse> GetReceivedOrdersWithNoDeliveryChecks(long entityId, DateTime since);
 
         DeliveryResponse GetDeliveryById(long orderId);
+
+        /// <summary>The orders of every entity ordered from the start up to (not including) the end.</summary>
+        IEnumerable<AdminOrderResponse> GetOrdersForAdminHistory(DateTime from, DateTime to);
     }
 
     public interface IVendorQueryService
     {
         /// <summary>The vendor where it is assigned to the entity, else null.</summary>
         VendorResponse GetByEntityAndVendor(long entityId, long vendorId);
+
+        /// <summary>The vendors assigned to the entity.</summary>
+        IEnumerable<VendorResponse> GetByEntity(long entityId);
     }
 }
 

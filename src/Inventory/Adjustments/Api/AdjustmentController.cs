@@ -8,7 +8,6 @@ using Brinofen.Administration.Services.Contracts.Requests;
 using Brinofen.Administration.Services.Contracts.QueryServices;
 using Brinofen.Financial.Services.Contracts.QueryServices;
 using Brinofen.Foundation.Services.Contracts.Messages;
-using Brinofen.Forecasting.Services.Contracts.Enum;
 using Brinofen.Foundation.Services.Contracts.QueryServices;
 using Brinofen.Foundation.Services.Contracts.Responses;
 using Brinofen.Inventory.Services.Contracts.CommandServices;
@@ -25,6 +24,7 @@ using Brinofen.Web.UI.Areas.Inventory.Adjustments.Api.Models;
 using Brinofen.Web.UI.Config.Helpers;
 using Brinofen.Web.UI.Config.WebApi;
 using Swashbuckle.Swagger.Annotations;
+using InventoryAdjustmentStockAdjustType = Brinofen.Inventory.Services.Contracts.Enums.InventoryAdjustmentStockAdjustType;
 
 namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
 {

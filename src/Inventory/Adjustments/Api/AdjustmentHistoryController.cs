@@ -16,6 +16,7 @@ using Brinofen.Web.UI.Config.Translations;
 using Brinofen.Web.UI.Config.WebApi;
 using Swashbuckle.Swagger.Annotations;
 using Task = Brinofen.Web.UI.Areas.Core.Api.Models.Task;
+using L10N = Brinofen.Web.UI.Areas.Inventory.Adjustments.Api.Models.L10N;
 
 namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
 {

@@ -6,7 +6,6 @@ using Brinofen.Foundation.Services.Contracts.QueryServices;
 using Brinofen.Inventory.Services.Contracts.QueryServices;
 using Brinofen.Web.UI.Config.WebApi;
 using Swashbuckle.Swagger.Annotations;
-using Brinofen.Web.UI.Areas.Administration.Settings.Api.Models;
 using Brinofen.Web.UI.Areas.Core.Api.Models;
 using Brinofen.Services.Shared.Exceptions;
 using Brinofen.Web.UI.Areas.Inventory.Count.Api.Models;

@@ -1,0 +1,7 @@
+// Stand-in for the Financial service tier's BankingCloseResponse: its members come with issue 7.
+namespace Brinofen.Financial.Services.Contracts.Responses
+{
+    public class BankingCloseResponse
+    {
+    }
+}
