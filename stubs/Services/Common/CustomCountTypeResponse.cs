@@ -1,15 +1,12 @@
-// Stand-in for the Inventory service tier's CustomCountTypeResponse: a store's own name for one
-// of the custom count types (issues 6 and 9).
+// Stand-in for the Inventory service tier's custom count type response.
 namespace Brinofen.Inventory.Services.Contracts.Responses
 {
     public class CustomCountTypeResponse
     {
         public int Id { get; set; }
         public long EntityId { get; set; }
-
-        /// <summary>The count type's number: 5, 6 or 7 for the three custom counts.</summary>
+        /// <summary>The count type's number; the web application maps it to its CountType enum.</summary>
         public int CountTypeEnum { get; set; }
-
         public string CustomName { get; set; }
         public bool IsActive { get; set; }
     }

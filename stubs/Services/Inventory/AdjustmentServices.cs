@@ -189,9 +189,9 @@ namespace Brinofen.Inventory.Services
         {
             return new ClosedDaysForWeekDateRangeResponse
             {
-                ClosedDays = BankingCloseQueryService.Authorised(request.EntityId)
-                    .Where(x => x.BusinessDay.Date >= request.StartDate.Date && x.BusinessDay.Date <= request.EndDate.Date)
-                    .OrderBy(x => x.BusinessDay).Select(x => new ClosedDayResponse { DayDate = x.BusinessDay.Date }).ToList()
+                ClosedDays = BankingCloseQueryService.AuthorisedDays(request.EntityId)
+                    .Where(x => x >= request.StartDate.Date && x <= request.EndDate.Date)
+                    .OrderBy(x => x).Select(x => new ClosedDayResponse { DayDate = x }).ToList()
             };
         }
     }
