@@ -26,7 +26,7 @@ namespace Brinofen.Web.UI.Tests
         public void SavedStoreAndZoneRulesAreListedAndApplied()
         {
             var token = Api.SignIn();
-            var entityRule = Save(token, new { VendorCode = "T-AVI", VendorId = 2, EntityId = 3, Rule = "Exclude", RuleType = "Restaurant", ActiveDate = DateTime.Today.AddHours(10), ExpirationDate = DateTime.Today.AddDays(9).AddHours(8) });
+            var entityRule = Save(token, new { VendorCode = "T-AVI", VendorId = 1, EntityId = 3, Rule = "Exclude", RuleType = "Restaurant", ActiveDate = DateTime.Today.AddHours(10), ExpirationDate = DateTime.Today.AddDays(9).AddHours(8) });
             Save(token, new { VendorCode = "T-AVI", ZoneId = 40, ZoneTypeId = 5, Rule = "Include", RuleType = "Zone", ActiveDate = DateTime.Today.AddDays(-1) });
             Assert.Equal(HttpStatusCode.NoContent, Api.Send(HttpMethod.Post, Url + "?vendorCode=T-AVI&entityId=3", token).StatusCode);
 

@@ -30,7 +30,7 @@ namespace Brinofen.Web.UI.Tests
         public void MultiOrderRatiosAreSavedAsFractionsAndShownAsPercentages()
         {
             var token = Api.SignIn();
-            var ratios = new { MultiOrderRatios = new[] { new { VendorEntityItemId = 2, OrderRatio = 30m }, new { VendorEntityItemId = 3, OrderRatio = 70m } } };
+            var ratios = new { MultiOrderRatios = new[] { new { VendorEntityItemId = 12, OrderRatio = 30m }, new { VendorEntityItemId = 13, OrderRatio = 70m } } };
 
             Assert.Equal(HttpStatusCode.NoContent, Api.Send(HttpMethod.Post, "Api/Entity/3/Administration/MultiOrderRatio", token, ratios).StatusCode);
 

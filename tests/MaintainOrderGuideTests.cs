@@ -21,7 +21,7 @@ namespace Brinofen.Web.UI.Tests
         {
             var source = Vendors(3, 1).Single();
 
-            Assert.True(Api.Read<bool>(Api.Get(Url + "?forEntityId=4&fromEntityId=3&vendors=1&vendors=3")));
+            Assert.True(Api.Read<bool>(Api.Get(Url + "?forEntityId=4&fromEntityId=3&vendors=5&vendors=2")));
 
             var cloned = Vendors(4, 1).Single();
             Assert.Equal(new object[] { (string)source["VendorCode"], (decimal)source["OrderRatio"] }, new object[] { (string)cloned["VendorCode"], (decimal)cloned["OrderRatio"] });
@@ -29,7 +29,7 @@ namespace Brinofen.Web.UI.Tests
             Assert.Equal(new[] { "FF-200", "PF-200" }, Vendors(4, 2).Select(x => (string)x["VendorCode"]).OrderBy(x => x));
             var audit = Store.Table<AuditEntry>("auditEntries").Last();
             Assert.Equal(AuditEvent.ADM_OrderGuide_CloneMobileOrderGuide, audit.Event);
-            Assert.Equal("Cloned VendorIDs [1, 3] from source 'Store 101 (id:3)' to 'Store 102 (id:4)'.", audit.Description);
+            Assert.Equal("Cloned VendorIDs [5, 2] from source 'Store 101 (id:3)' to 'Store 102 (id:4)'.", audit.Description);
         }
 
         [Fact]
@@ -45,8 +45,8 @@ namespace Brinofen.Web.UI.Tests
             var token = Api.SignIn();
             var updates = new[]
             {
-                new { VendorEntityItemId = 8L, EntityId = 5L, VendorId = 1L, ItemId = 2L, VendorCode = "PF-200", IsActive = false },
-                new { VendorEntityItemId = 0L, EntityId = 5L, VendorId = 2L, ItemId = 2L, VendorCode = "FF-200", IsActive = true }
+                new { VendorEntityItemId = 18L, EntityId = 5L, VendorId = 5L, ItemId = 2L, VendorCode = "PF-200", IsActive = false },
+                new { VendorEntityItemId = 0L, EntityId = 5L, VendorId = 1L, ItemId = 2L, VendorCode = "FF-200", IsActive = true }
             };
 
             Assert.Equal(HttpStatusCode.NoContent, Api.Send(HttpMethod.Post, Url, token, updates).StatusCode);

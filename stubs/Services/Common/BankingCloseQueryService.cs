@@ -32,6 +32,15 @@ namespace Brinofen.Financial.Services
             }
         }
 
+        /// <summary>The business days of the entity whose banking close is authorised.</summary>
+        public static List<DateTime> AuthorisedDays(long entityId)
+        {
+            lock (Store.Sync)
+            {
+                return Closes.Where(x => x.EntityId == entityId && x.Authorised).Select(x => x.BankingDate.Date).ToList();
+            }
+        }
+
         public bool ValidateDayIsFinalized(long entityId, DateTime businessDay)
         {
             lock (Store.Sync)

@@ -1,6 +1,8 @@
-// Stand-in for the Foundation service tier's trading-day queries over the store's "mxDays" table
-// (the trading days of each entity).
+// Stand-in for the Foundation service tier's trading-day queries: the trading days of each entity
+// in the store's "mxDays" table, and the trading day a date and time belongs to, which starts at
+// the entity's TradingDayStartTime configuration ("04:00": until 4 am it is still the day before).
 using System;
+using System.Globalization;
 using System.Linq;
 using Brinofen.Administration.Services.Contracts.Requests;
 using Brinofen.Foundation.Services.Contracts.QueryServices;
@@ -28,7 +30,10 @@ namespace Brinofen.Foundation.Services
 
         public MxDayResponse GetForTradingDate(MxDayRequest request)
         {
-            throw new NotImplementedException("issue 9");
+            string start;
+            UserAuthenticationQueryService.Configurations(request.EntityId).TryGetValue("TradingDayStartTime", out start);
+            var offset = TimeSpan.Parse(start ?? "00:00", CultureInfo.InvariantCulture);
+            return new MxDayResponse { IsValid = true, CalendarDay = (request.Date - offset).Date };
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for the Inventory service tier's changes of the stores' vendor items (order guides),
 // kept in the shared store.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brinofen.Inventory.Services.Contracts.CommandServices;
@@ -64,9 +63,20 @@ namespace Brinofen.Inventory.Services
             }
         }
 
+        /// <summary>A vendor not assigned to the entity is left as it is.</summary>
         public void Update(IEnumerable<VendorEntityRequest> requests)
         {
-            throw new NotImplementedException("issue 9");
+            lock (Store.Sync)
+            {
+                foreach (var request in requests)
+                {
+                    foreach (var row in VendorEntityQueryService.VendorEntities.Where(x => x.EntityId == request.EntityId && x.VendorId == request.VendorId))
+                    {
+                        row.AutoReceiveDelayMinutes = request.AutoReceiveDelayMinutes;
+                        row.NormalDeliveryTime = request.NormalDeliveryTime;
+                    }
+                }
+            }
         }
     }
 }

@@ -24,7 +24,8 @@ namespace Brinofen.Inventory.Services
     public static class ItemData
     {
         public static List<StoredVendor> Vendors => Store.Table<StoredVendor>("vendors");
-        public static List<InventoryItemResponse> Items => Store.Table<InventoryItemResponse>("items");
+        public static IEnumerable<InventoryItemResponse> Items =>
+            StoredItem.All.Select(x => new InventoryItemResponse { ItemId = x.Id, Description = x.Description, ItemCode = x.ItemCode });
         public static List<VendorItemResponse> VendorItems => Store.Table<VendorItemResponse>("vendorItems");
         public static List<EntityItemMaintenanceResponse> EntityItems => Store.Table<EntityItemMaintenanceResponse>("entityItems");
         public static List<VendorEntityItemResponse> VendorEntityItems => Store.Table<VendorEntityItemResponse>("vendorEntityItems");
