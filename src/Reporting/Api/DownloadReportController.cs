@@ -79,8 +79,8 @@ namespace Brinofen.Web.UI.Areas.Reporting.Api
             HttpContext.Current.Response.AddHeader(
                 "content-disposition", string.Format("attachment;filename={0}.{1}", fileName, format.FileExtension));
             stream.WriteTo(HttpContext.Current.Response.OutputStream);
-            HttpContext.Current.Response.End();
             HttpContext.Current.Response.Flush();
+            HttpContext.Current.Response.End();
 
             return new FileStreamResult(stream, format.ContentType);
         }

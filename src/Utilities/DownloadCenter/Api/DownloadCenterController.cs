@@ -98,8 +98,8 @@ namespace Brinofen.Web.UI.Areas.Utilities.DownloadCenter.Api
                 HttpContext.Current.Response.ContentType = contentType;
                 HttpContext.Current.Response.AddHeader("content-disposition", string.Format("attachment;filename={0}", fileName));
                 fileStream.CopyTo(HttpContext.Current.Response.OutputStream);
-                HttpContext.Current.Response.End();
                 HttpContext.Current.Response.Flush();
+                HttpContext.Current.Response.End();
 
                 return new FileStreamResult(fileStream, contentType);
             }
