@@ -52,7 +52,7 @@ namespace Brinofen.Web.UI.Tests
                 (DateTime)Get("Api/Entity/4/Financial/Banking/GetInvalidPaidInOutsOldestDate?businessDay=" + D(2), token));
 
             Assert.Equal(HttpStatusCode.NoContent, Api.Get("Api/Entity/5/Financial/Banking/GetBankingCloseQueueEvent?businessDate=" + D(4), token).StatusCode);
-            Assert.Contains(MessageUtility.Read(MxQueueType.Automation).Select(x => (MobileEventMessage)x.Message),
+            Assert.Contains(MessageUtility.Read(MxQueueType.Automation).Select(x => x.Message).OfType<MobileEventMessage>(),
                 x => x.EntityId == 5 && x.BusinessDay == DateTime.Today.AddDays(-4) && x.EventDrivenType == (short)EventDriven.BankingClosedCalculation);
 
             Assert.Equal(945M, (decimal)Get("Api/Entity/3/Financial/Banking?businessDate=" + D(2), token)["ActualDepositTotal"]);

@@ -1,5 +1,5 @@
-// Stand-in for the Forecasting service tier's forecast header response: one business day's
-// forecast of an entity.
+// Stand-in for the Forecasting service tier's forecast header contract: the members the web
+// application maps.
 using System;
 
 namespace Brinofen.Forecasting.Services.Contracts.Responses
@@ -14,6 +14,7 @@ namespace Brinofen.Forecasting.Services.Contracts.Responses
         public DateTime BusinessDayEnd { get; set; }
         public DateTime GenerationDate { get; set; }
         public DateTime? ExternalGenerationDate { get; set; }
+        public DateTime? LatestGenerationDate { get; set; }
         public decimal LastYearSales { get; set; }
         public decimal RawSales { get; set; }
         public decimal SystemSales { get; set; }
@@ -24,6 +25,8 @@ namespace Brinofen.Forecasting.Services.Contracts.Responses
         public bool IsDayLocked { get; set; }
         public bool HasBeenEdited { get; set; }
         public bool ReadOnly { get; set; }
+        public bool ManuallyAdded { get; set; }
+        public bool IsSummary { get; set; }
         public string UpdatedBy { get; set; }
         public DateTime? LastUpdateDate { get; set; }
         public short? ForecastBasis { get; set; }

@@ -16,6 +16,8 @@ namespace Brinofen.Inventory.Services
     {
         /// <summary>0 while the count is open, 1 once applied.</summary>
         public int Status { get; set; }
+
+        public static List<StoredStockCount> All => Store.Table<StoredStockCount>("stockCounts");
     }
 
     public class StoredLocation : EntityLocationResponse

@@ -4,6 +4,8 @@ using System;
 
 namespace Brinofen.Web.UI.Areas.Administration.RequestAwsForecast.Api.Models
 {
+    using Forecasting = Brinofen.Forecasting;
+
     /// <summary>
     ///     Represents a forecast status header model associated to the legacy RequestAwsForecast Service.
     /// </summary>

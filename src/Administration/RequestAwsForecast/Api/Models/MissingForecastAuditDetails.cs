@@ -4,6 +4,8 @@ using Brinofen.Services.Shared;
 
 namespace Brinofen.Web.UI.Areas.Administration.RequestAwsForecast.Api.Models
 {
+    using Forecasting = Brinofen.Forecasting;
+
     /// <summary>
     /// Represents a Missing Forecast Audit details model associated to Legacy RequestAwsForecast Service.
     /// </summary>
