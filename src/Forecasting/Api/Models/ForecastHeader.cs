@@ -3,7 +3,7 @@ using System;
 using Brinofen.Forecasting.Services.Contracts.Requests;
 using Brinofen.Forecasting.Services.Contracts.Responses;
 using Newtonsoft.Json;
-using Brinofen.Web.UI.Config.Converters;
+using Brinofen.Web.UI.Areas.Forecasting.Api.Converters;
 using AutoMapper;
 
 namespace Brinofen.Web.UI.Areas.Forecasting.Api.Models

@@ -2,7 +2,7 @@ using Brinofen.Forecasting.Services.Contracts.Responses;
 using Brinofen.Services.Shared;
 using System;
 using Newtonsoft.Json;
-using Brinofen.Web.UI.Config.Converters;
+using Brinofen.Web.UI.Areas.Forecasting.Api.Converters;
 using AutoMapper;
 
 namespace Brinofen.Web.UI.Areas.Forecasting.Api.Models

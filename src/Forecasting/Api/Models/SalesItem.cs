@@ -1,7 +1,7 @@
 using Brinofen.Forecasting.Services.Contracts.Responses;
 using Brinofen.Services.Shared;
 using Newtonsoft.Json;
-using Brinofen.Web.UI.Config.Converters;
+using Brinofen.Web.UI.Areas.Forecasting.Api.Converters;
 using AutoMapper;
 using Brinofen.Forecasting.Services.Contracts.Requests;
 

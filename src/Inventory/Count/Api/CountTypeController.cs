@@ -4,6 +4,7 @@ using Brinofen.Inventory.Services.Contracts.QueryServices;
 using Brinofen.Web.UI.Areas.Core.Api.Models;
 using Brinofen.Web.UI.Areas.Inventory.Count.Api.Models;
 using Brinofen.Web.UI.Config.WebApi;
+using Brinofen.Web.UI.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;

@@ -7,6 +7,7 @@ using Brinofen.Foundation.Services.Contracts.QueryServices;
 using Brinofen.Inventory.Services.Contracts.QueryServices;
 using Brinofen.Inventory.Services.Contracts.Responses;
 using Brinofen.Web.UI.Areas.Inventory.Production.Api.Models;
+using Brinofen.Web.UI.Config.Exceptions;
 using Brinofen.Web.UI.Config.WebApi;
 using Swashbuckle.Swagger.Annotations;
 using Task = Brinofen.Web.UI.Areas.Core.Api.Models.Task;

@@ -1,0 +1,3 @@
+namespace Brinofen.Web.UI.Areas.Admnistration.MobileOrderGuide.Api.Models
+{
+}

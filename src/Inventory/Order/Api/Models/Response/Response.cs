@@ -1,0 +1,3 @@
+namespace Brinofen.Web.UI.Areas.Inventory.Order.Api.Models.Response
+{
+}
