@@ -33,6 +33,12 @@ namespace Brinofen.Stubs
             return value == null ? default(T) : value.ToObject<T>();
         }
 
+        /// <summary>A detached copy of a stored row, for a caller that changes what it gets.</summary>
+        public static T Copy<T>(T row)
+        {
+            return JObject.FromObject(row).ToObject<T>();
+        }
+
         public static long NextId<T>(IEnumerable<T> rows, Func<T, long> id)
         {
             return rows.Select(id).DefaultIfEmpty(0).Max() + 1;

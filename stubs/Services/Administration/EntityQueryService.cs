@@ -5,6 +5,7 @@ using System.Linq;
 using Brinofen.Administration.Services.Contracts.QueryServices;
 using Brinofen.Administration.Services.Contracts.Responses;
 using Brinofen.Foundation.Services;
+using Brinofen.Inventory.Services;
 using Brinofen.Services.Shared.Exceptions;
 using Brinofen.Stubs;
 
@@ -40,14 +41,8 @@ namespace Brinofen.Administration.Services
         public IEnumerable<long> GetEntityIdsByTaskName(string taskName)
         {
             var task = Store.Table<StoredExportTask>("dataExports").FirstOrDefault(x => string.Equals(x.Name, taskName, StringComparison.OrdinalIgnoreCase));
-            var entities = GetAll().ToList();
-            var ids = new List<long>(task?.EntityIds ?? new List<long>());
-            for (var i = 0; i < ids.Count; i++)
-            {
-                ids.AddRange(entities.Where(x => x.ParentId == ids[i]).Select(x => x.Id));
-            }
-
-            return entities.Where(x => ids.Contains(x.Id) && x.EntityTypeId == 4).Select(x => x.Id).ToList();
+            var ids = new HashSet<long>((task?.EntityIds ?? new List<long>()).SelectMany(ItemData.EntitiesAtOrBelow));
+            return GetAll().Where(x => ids.Contains(x.Id) && x.EntityTypeId == 4).Select(x => x.Id).ToList();
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Brinofen.Inventory.Services
                     .Where(x => entityIds.Contains(x.EntityId) && x.PeriodStartDate.Date <= businessDay.Date && businessDay.Date <= x.PeriodEndDate.Date && businessDay.Date <= x.AllocationEndDate.Date)
                     .Select(x =>
                     {
-                        var copy = ItemData.Copy(x);
+                        var copy = Store.Copy(x);
                         copy.StoreNumber = entities.FirstOrDefault(e => e.Id == x.EntityId)?.Number;
                         copy.VendorItemDescription = ItemData.VendorItems.FirstOrDefault(v => v.VendorCode == x.VendorItemCode)?.VendorDescription;
                         copy.StoresWithIdenticalAllocationCount = MatchingAllocations(x.VendorItemCode, x.AllocationStartDate, x.AllocationEndDate).Count();
@@ -77,7 +77,7 @@ namespace Brinofen.Inventory.Services
             {
                 return ItemData.EntityItems.Where(x => x.EntityId == entityId).Select(x =>
                 {
-                    var copy = ItemData.Copy(x);
+                    var copy = Store.Copy(x);
                     copy.Description = ItemData.Items.FirstOrDefault(i => i.ItemId == x.ItemId)?.Description;
                     copy.MultiOrderRatios = ItemData.VendorEntityItems.Where(v => v.EntityID == entityId && v.ItemID == x.ItemId).Select(ItemData.Describe).ToList();
                     copy.IsMultiOrder = copy.MultiOrderRatios.Count() > 1;

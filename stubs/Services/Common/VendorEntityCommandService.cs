@@ -19,7 +19,7 @@ namespace Brinofen.Inventory.Services
             {
                 var rows = ItemData.VendorEntityItems;
                 var vendorIds = vendors.ToList();
-                var copies = rows.Where(x => x.EntityID == fromEntityId && vendorIds.Contains(x.VendorID)).Select(ItemData.Copy).ToList();
+                var copies = rows.Where(x => x.EntityID == fromEntityId && vendorIds.Contains(x.VendorID)).Select(Store.Copy).ToList();
                 rows.RemoveAll(x => x.EntityID == forEntityId && vendorIds.Contains(x.VendorID));
                 foreach (var copy in copies)
                 {

@@ -189,7 +189,7 @@ namespace Brinofen.Financial.Services
         {
             lock (Store.Sync)
             {
-                var customer = Copy(request);
+                var customer = Store.Copy(request);
                 customer.Id = Store.NextId(Ledger.Customers, x => x.Id ?? 0);
                 Ledger.Customers.Add(customer);
                 return customer.Id.Value;
@@ -206,7 +206,7 @@ namespace Brinofen.Financial.Services
                     throw new MissingResourceException("Customer not found.");
                 }
 
-                Ledger.Customers[index] = Copy(request);
+                Ledger.Customers[index] = Store.Copy(request);
             }
         }
 
@@ -240,7 +240,5 @@ namespace Brinofen.Financial.Services
                 return credit.NewCustomerBalance.ToString(CultureInfo.InvariantCulture);
             }
         }
-
-        private static CustomerRequest Copy(CustomerRequest request) => JObject.FromObject(request).ToObject<CustomerRequest>();
     }
 }

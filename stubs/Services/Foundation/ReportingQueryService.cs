@@ -11,7 +11,6 @@ using Brinofen.Foundation.Services.Contracts.Responses;
 using Brinofen.Inventory.Services;
 using Brinofen.Services.Shared.Exceptions;
 using Brinofen.Stubs;
-using Newtonsoft.Json.Linq;
 
 namespace Brinofen.Foundation.Services
 {
@@ -130,7 +129,7 @@ namespace Brinofen.Foundation.Services
         /// <summary>Copies of stored rows, so that callers may change what they get.</summary>
         private static List<T> Copies<T>(IEnumerable<T> rows)
         {
-            return rows.Select(x => JObject.FromObject(x).ToObject<T>()).ToList();
+            return rows.Select(Store.Copy).ToList();
         }
     }
 

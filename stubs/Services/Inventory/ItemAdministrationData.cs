@@ -5,7 +5,6 @@ using System.Linq;
 using Brinofen.Foundation.Services;
 using Brinofen.Inventory.Services.Contracts.Responses;
 using Brinofen.Stubs;
-using Newtonsoft.Json;
 
 namespace Brinofen.Inventory.Services
 {
@@ -32,9 +31,6 @@ namespace Brinofen.Inventory.Services
         public static List<AllocationAdminResponse> Allocations => Store.Table<AllocationAdminResponse>("allocations");
         public static List<RecipeComponent> RecipeComponents => Store.Table<RecipeComponent>("recipeComponents");
 
-        /// <summary>A detached copy of a stored row, to fill with what a query computes.</summary>
-        public static T Copy<T>(T row) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(row));
-
         /// <summary>The entity and every entity below it in the entity tree.</summary>
         public static HashSet<long> EntitiesAtOrBelow(long entityId)
         {
@@ -55,7 +51,7 @@ namespace Brinofen.Inventory.Services
         /// <summary>A store's vendor item with the vendor's and the vendor item's names and dates.</summary>
         public static VendorEntityItemResponse Describe(VendorEntityItemResponse row)
         {
-            var copy = Copy(row);
+            var copy = Store.Copy(row);
             var vendorItem = VendorItems.FirstOrDefault(x => x.VendorId == row.VendorID && x.VendorCode == row.VendorCode);
             copy.VendorName = Vendors.FirstOrDefault(x => x.Id == row.VendorID)?.Name;
             copy.VendorDescription = vendorItem?.VendorDescription;

@@ -66,7 +66,7 @@ namespace Brinofen.Inventory.Services
         /// <summary>The vendor item with its vendor's name, its zone rules and whether its rules are active or still to apply.</summary>
         private static VendorItemResponse Describe(VendorItemResponse row)
         {
-            var copy = ItemData.Copy(row);
+            var copy = Store.Copy(row);
             var zoneRules = VendorItemZoneRuleService.Rules.Where(x => !x.Deleted && x.VendorCode == row.VendorCode).ToList();
             var rules = zoneRules.Cast<VendorItemRuleBaseResponse>()
                 .Concat(VendorItemEntityRuleService.Rules.Where(x => !x.Deleted && x.VendorCode == row.VendorCode)).ToList();
@@ -172,7 +172,7 @@ namespace Brinofen.Inventory.Services
         /// <summary>A copy of the rule with its vendor's name.</summary>
         public static T Describe<T>(T rule) where T : VendorItemRuleBaseResponse
         {
-            var copy = ItemData.Copy(rule);
+            var copy = Store.Copy(rule);
             copy.VendorName = ItemData.Vendors.FirstOrDefault(x => x.Id == rule.VendorId)?.Name;
             return copy;
         }
