@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
-using Brinofen.Financial.Services;
 using Brinofen.Foundation.Services;
 using Brinofen.Foundation.Services.Contracts.Messages;
 using Brinofen.Legacy.Services;
@@ -257,16 +256,22 @@ namespace Brinofen.Web.UI.Tests
                     "No todos los cajeros están cerrados", "No todos los cajeros están liquidados",
                     "No todas las entradas/salidas de caja tienen categoría.", "No todas las entradas/salidas de caja tienen descripción.",
                     "No todas las entradas/salidas de caja tienen cajero asignado.", "El importe total de los depósitos no es el esperado.",
-                    "El fondo de cambio de cierre no ha sido autorizado.", "Hay ventas por cobrar y ventas externas sin vincular a un cliente.",
-                    "Hay ventas cobradas sin vincular a un cliente.", "El día hábil ya ha sido finalizado; los cambios no se han guardado",
-                    "No se han eliminado las ventas por cobrar reembolsadas.",
+                    "El fondo de cambio de cierre no ha sido autorizado.", "El día hábil ya ha sido finalizado; los cambios no se han guardado",
                     "La instancia del flujo de trabajo de este día no se ha iniciado. Complete los flujos anteriores para continuar."
                 },
                 Messages(Get(url + D(3), Api.SignIn("gerente", "gerente123"))));
-            Assert.Contains(CashManagementData.CustomerSales, x => x.Id == 7005);
 
-            Assert.Empty(Get(url + D(2), Api.SignIn()));
-            Assert.DoesNotContain(CashManagementData.CustomerSales, x => x.Id == 7002);
+            // A to-be-collected sale left off the customers' accounts in customer sales holds the day until it is linked there.
+            var token = Api.SignIn();
+            Assert.Contains("There are to be collected and outside sales that have not been linked to a customer.", Messages(Get(url + D(2), token)));
+            var sales = Get("Api/Financial/CustomerSales/TBCOutsidesSalesByEntityIdAndDate?entityId=3&businessDay=" + D(2), token);
+            foreach (var sale in sales.Where(x => x["CustomerName"].Type == JTokenType.Null))
+            {
+                Send(HttpMethod.Post, "Api/Financial/CustomerSales/PostTBCFields?entityId=3&userId=1", token,
+                    new { TransactionSummaryId = (long)sale["TransactionSummaryId"], CustomerId = 1, InvoiceNumber = "INV-" + sale["POSTransactionID"] });
+            }
+
+            Assert.Equal(new[] { "There are collected sales that have not been linked to a customer." }, Messages(Get(url + D(2), token)));
         }
     }
 }

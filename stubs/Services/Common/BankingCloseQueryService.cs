@@ -1,6 +1,6 @@
 // Stand-in for the Financial service tier's banking close (finalize day) queries: the stored
 // closes, and the checks computed from the day's stored cashier deposits, deposit bags, change
-// fund counts, paid in/outs and customer sales.
+// fund counts, paid in/outs and the customer-sales job's records.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,22 +149,27 @@ namespace Brinofen.Financial.Services
                 && x.BankingTypeId == (int)ChangeFundType.Closing && x.Authorised));
 
         public bool ValidateTBCOutsideSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
-            Check(() => CustomerSalesOf(entityId, businessDay).Where(x => x.Type == 1 || x.Type == 2).All(x => x.CustomerId.HasValue));
+            Check(() => SummariesOf(entityId, businessDay).All(x => Ledger.Sales.Any(s => s.TransactionSummaryId == x.Id)));
 
         public bool ValidateCollectedSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
-            Check(() => CustomerSalesOf(entityId, businessDay).Where(x => x.Type == 3).All(x => x.CustomerId.HasValue));
+            Check(() => Store.Table<StoredCollectedSale>("collectedSales").Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date)
+                .All(x => Ledger.Payments.Any(p => p.TransactionControlInfoId == x.Id)));
 
         public bool ValidateDayIsNotAlreadyAuthorized(long entityId, DateTime businessDay) => !ValidateDayIsFinalized(entityId, businessDay);
 
         public bool ValidateNoRefundTBCsExistThatCannotBeRemoved(long entityId, DateTime businessDay) =>
-            Check(() => !CustomerSalesOf(entityId, businessDay).Any(x => x.Type == 1 && x.Refunded && x.PaidAmount > 0));
+            Check(() => !RefundedTBCsOf(entityId, businessDay).Any(PaidAgainst));
 
+        /// <summary>Deletes the day's refunded to-be-collected sales that nothing was paid against, with their sale on account.</summary>
         public void RemoveRefundsThatCanBeRemoved(long entityId, DateTime businessDay)
         {
             lock (Store.Sync)
             {
-                CustomerSales.RemoveAll(x => x.EntityId == entityId && x.BusinessDay == businessDay.Date
-                    && x.Type == 1 && x.Refunded && x.PaidAmount == 0);
+                foreach (var refund in RefundedTBCsOf(entityId, businessDay).Where(x => !PaidAgainst(x)))
+                {
+                    Ledger.Summaries.Remove(refund);
+                    Ledger.Sales.RemoveAll(x => x.TransactionSummaryId == refund.Id);
+                }
             }
         }
 
@@ -181,6 +186,15 @@ namespace Brinofen.Financial.Services
                     .Where(x => !finalized.Contains(x)).ToList();
             }
         }
+
+        private static IEnumerable<StoredTransactionSummary> SummariesOf(long entityId, DateTime businessDay) =>
+            Ledger.Summaries.Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date);
+
+        private static List<StoredTransactionSummary> RefundedTBCsOf(long entityId, DateTime businessDay) =>
+            SummariesOf(entityId, businessDay).Where(x => x.RefundPOSId.HasValue && (x.TenderType ?? string.Empty).Contains("TBC")).ToList();
+
+        private static bool PaidAgainst(StoredTransactionSummary summary) =>
+            Ledger.Sales.Any(x => x.TransactionSummaryId == summary.Id && Ledger.Payments.Any(p => p.OnAccountSaleId == x.Id));
 
         private static bool Check(Func<bool> rule)
         {

@@ -1,6 +1,6 @@
 // Stand-in for the Financial service tier's cash management database: the stored records of
 // cashier shifts (cash deposits) and their financial lines, change fund counts and movements,
-// bankings, deposit bags, dispatches, sales, paid in/outs and customer sales, and the figures
+// bankings, deposit bags, dispatches, sales and paid in/outs, and the figures
 // computed from them that several services share.
 using System;
 using System.Collections.Generic;
@@ -166,19 +166,6 @@ namespace Brinofen.Financial.Services
             public int Transactions { get; set; }
         }
 
-
-        /// <summary>A to-be-collected (Type 1) or outside (Type 2) sale on account, or a collected one (Type 3).</summary>
-        public class CustomerSale
-        {
-            public long Id { get; set; }
-            public long EntityId { get; set; }
-            public DateTime BusinessDay { get; set; }
-            public int Type { get; set; }
-            public long? CustomerId { get; set; }
-            public bool Refunded { get; set; }
-            public decimal PaidAmount { get; set; }
-        }
-
         public class SafeSetting
         {
             public long EntityId { get; set; }
@@ -199,7 +186,6 @@ namespace Brinofen.Financial.Services
         public static List<GLAccount> GLAccounts => Store.Table<GLAccount>("glAccounts");
         public static List<Sale> Sales => Store.Table<Sale>("sales");
         public static List<PettyCashWithReimburseRequest> PaidInOuts => Store.Table<PettyCashWithReimburseRequest>("pettyCash");
-        public static List<CustomerSale> CustomerSales => Store.Table<CustomerSale>("customerSales");
         public static List<BankingCloseResponse> Closes => Store.Table<BankingCloseResponse>("bankingCloses");
 
         public static IEnumerable<CashDeposit> CashDepositsOf(long entityId, DateTime day) =>
@@ -213,9 +199,6 @@ namespace Brinofen.Financial.Services
 
         public static IEnumerable<PettyCashWithReimburseRequest> PaidInOutsOf(long entityId, DateTime day) =>
             PaidInOuts.Where(x => x.EntityId == entityId && x.BusinessDay == day.Date);
-
-        public static IEnumerable<CustomerSale> CustomerSalesOf(long entityId, DateTime day) =>
-            CustomerSales.Where(x => x.EntityId == entityId && x.BusinessDay == day.Date);
 
         public static BankingCloseResponse CloseOf(long entityId, DateTime day) =>
             Closes.FirstOrDefault(x => x.EntityId == entityId && x.BankingDate == day.Date);

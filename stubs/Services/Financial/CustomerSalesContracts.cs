@@ -84,6 +84,7 @@ namespace Brinofen.Financial.Services.Contracts.Responses
         public bool UnCollectedFlag { get; set; }
         public int? CreditAppliedFlag { get; set; }
         public int CollectedSaleAppliedFlag { get; set; }
+        public bool IsDayFinalized { get; set; }
     }
 
     public class CollectedSalesResponse

@@ -80,7 +80,8 @@ namespace Brinofen.Financial.Services
                     Paid = sale != null && Ledger.Paid(sale) >= summary.GrossSales,
                     UnCollectedFlag = sale?.Uncollectible == true,
                     CreditAppliedFlag = payments.Any() ? (payments.Any(x => x.TransactionControlInfoId == 0) ? 1 : 0) : (int?)null,
-                    CollectedSaleAppliedFlag = payments.Any(x => x.TransactionControlInfoId > 0) ? 1 : 0
+                    CollectedSaleAppliedFlag = payments.Any(x => x.TransactionControlInfoId > 0) ? 1 : 0,
+                    IsDayFinalized = CashManagementData.CloseOf(entityId, businessDay)?.Authorised == true
                 };
             }).ToList();
         }
