@@ -52,11 +52,18 @@ namespace Brinofen.Stubs
                 return new JObject();
             }
 
-            // "@today", "@today-3" or "@today+2" stand for dates relative to the day the program starts.
+            // "@today", "@today-3" or "@today+2" stand for dates relative to the day the program starts,
+            // "@month-1" for the first day of the month before its month.
+            var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             var text = Regex.Replace(
                 File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)),
-                "\"@today([+-][0-9]+)?\"",
-                m => "\"" + DateTime.Today.AddDays(m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0).ToString("yyyy-MM-ddTHH:mm:ss") + "\"");
+                "\"@(today|month)([+-][0-9]+)?\"",
+                m =>
+                {
+                    var offset = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : 0;
+                    var date = m.Groups[1].Value == "today" ? DateTime.Today.AddDays(offset) : month.AddMonths(offset);
+                    return "\"" + date.ToString("yyyy-MM-ddTHH:mm:ss") + "\"";
+                });
             return JObject.Parse(text);
         }
     }

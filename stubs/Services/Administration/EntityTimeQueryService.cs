@@ -13,7 +13,7 @@ namespace Brinofen.Administration.Services
         public DateTime GetCurrentStoreTime(long entityId)
         {
             var entity = Store.Table<StoredEntity>("entities").FirstOrDefault(x => x.Id == entityId);
-            return DateTime.UtcNow.AddHours(entity?.TimeZoneOffset ?? 0);
+            return DateTime.SpecifyKind(DateTime.UtcNow.AddHours(entity?.TimeZoneOffset ?? 0), DateTimeKind.Unspecified);
         }
     }
 }

@@ -173,11 +173,11 @@ namespace Brinofen.Financial.Services
             }
         }
 
-        /// <summary>The days of the request's applicable period, up to today, whose banking close is not authorised.</summary>
+        /// <summary>The days of the request's applicable period, up to the store's date, whose banking close is not authorised.</summary>
         public IEnumerable<DateTime> GetUnFinalizedDaysByDateRange(EndOfMonthApiAttributesRequest request)
         {
             var start = new DateTime(request.ApplicablePeriod.Year, request.ApplicablePeriod.Month, 1);
-            var end = new[] { start.AddMonths(1).AddDays(-1), DateTime.Today }.Min();
+            var end = new[] { start.AddMonths(1).AddDays(-1), StoreTime(request.EntityId).Date }.Min();
             lock (Store.Sync)
             {
                 var finalized = new HashSet<DateTime>(Store.Table<BankingCloseResponse>("bankingCloses")

@@ -9,6 +9,7 @@ using Brinofen.Financial.Services.Contracts.QueryServices;
 using Brinofen.Financial.Services.Contracts.Requests;
 using Brinofen.Financial.Services.Contracts.Responses;
 using Brinofen.Foundation.Services;
+using Brinofen.Inventory.Services;
 using Brinofen.Services.Shared.Exceptions;
 using Brinofen.Stubs;
 
@@ -84,6 +85,9 @@ namespace Brinofen.Financial.Services
                 check.AccrualPeriodEndDate = monthEnd;
                 check.AccrualPeriodDays = (monthEnd - lastPayWeekEnd).Days;
                 check.DayFinalizeStatus = !unfinalizedDays.Any();
+                // The month's count is done once a monthly count (type 4) of the store for the month is applied.
+                check.StockCountApplyStatus = StoredStockCount.All.Any(x => x.EntityId == entityId && x.StockCountTypeId == 4
+                    && x.Status == 1 && PeriodCloseQueryService.Month(x.ApplicablePeriod) == month);
                 return check;
             }
         }

@@ -94,6 +94,11 @@ namespace Brinofen.Inventory.Services
         {
             lock (Store.Sync)
             {
+                if (!ZoneQueryService.Zones.Any(x => x.ZoneId == request.ZoneId))
+                {
+                    throw new MissingResourceException("Zone not found.");
+                }
+
                 var rule = VendorItemRules.Save(Rules, request);
                 rule.ZoneId = request.ZoneId;
                 rule.ZoneTypeId = request.ZoneTypeId;
@@ -118,6 +123,11 @@ namespace Brinofen.Inventory.Services
         {
             lock (Store.Sync)
             {
+                if (!Store.Table<StoredEntity>("entities").Any(x => x.Id == request.EntityId))
+                {
+                    throw new MissingResourceException("Entity not found.");
+                }
+
                 var rule = VendorItemRules.Save(Rules, request);
                 rule.EntityId = request.EntityId;
                 return rule.VendorItemRuleId;
