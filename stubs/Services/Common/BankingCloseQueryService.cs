@@ -149,7 +149,7 @@ namespace Brinofen.Financial.Services
                 && x.BankingTypeId == (int)ChangeFundType.Closing && x.Authorised));
 
         public bool ValidateTBCOutsideSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
-            Check(() => SummariesOf(entityId, businessDay).All(x => Ledger.Sales.Any(s => s.TransactionSummaryId == x.Id)));
+            Check(() => Ledger.SummariesOf(entityId, businessDay).All(x => Ledger.Sales.Any(s => s.TransactionSummaryId == x.Id)));
 
         public bool ValidateCollectedSalesHaveBeenLinkedToCustomers(long entityId, DateTime businessDay) =>
             Check(() => Store.Table<StoredCollectedSale>("collectedSales").Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date)
@@ -187,11 +187,8 @@ namespace Brinofen.Financial.Services
             }
         }
 
-        private static IEnumerable<StoredTransactionSummary> SummariesOf(long entityId, DateTime businessDay) =>
-            Ledger.Summaries.Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date);
-
         private static List<StoredTransactionSummary> RefundedTBCsOf(long entityId, DateTime businessDay) =>
-            SummariesOf(entityId, businessDay).Where(x => x.RefundPOSId.HasValue && (x.TenderType ?? string.Empty).Contains("TBC")).ToList();
+            Ledger.SummariesOf(entityId, businessDay).Where(x => x.RefundPOSId.HasValue && Ledger.IsTBC(x)).ToList();
 
         private static bool PaidAgainst(StoredTransactionSummary summary) =>
             Ledger.Sales.Any(x => x.TransactionSummaryId == summary.Id && Ledger.Payments.Any(p => p.OnAccountSaleId == x.Id));

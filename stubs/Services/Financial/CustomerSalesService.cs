@@ -53,7 +53,8 @@ namespace Brinofen.Financial.Services
 
         public IEnumerable<CustomerSalesTBCOutsideSalesResponse> GetTBCOutsideSalesTransactionSummary(long entityId, DateTime businessDay)
         {
-            return Ledger.Summaries.Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date).Select(summary =>
+            var dayIsFinalized = new BankingCloseQueryService().ValidateDayIsFinalized(entityId, businessDay);
+            return Ledger.SummariesOf(entityId, businessDay).Select(summary =>
             {
                 var sale = Ledger.Sales.FirstOrDefault(x => x.TransactionSummaryId == summary.Id);
                 var customer = Ledger.Customers.FirstOrDefault(x => sale != null && x.Id == sale.CustomerId);
@@ -81,7 +82,7 @@ namespace Brinofen.Financial.Services
                     UnCollectedFlag = sale?.Uncollectible == true,
                     CreditAppliedFlag = payments.Any() ? (payments.Any(x => x.TransactionControlInfoId == 0) ? 1 : 0) : (int?)null,
                     CollectedSaleAppliedFlag = payments.Any(x => x.TransactionControlInfoId > 0) ? 1 : 0,
-                    IsDayFinalized = CashManagementData.CloseOf(entityId, businessDay)?.Authorised == true
+                    IsDayFinalized = dayIsFinalized
                 };
             }).ToList();
         }
@@ -91,7 +92,7 @@ namespace Brinofen.Financial.Services
         {
             return Ledger.Summaries
                 .Where(x => x.EntityId == entityId && x.BusinessDay.Date >= startDate.Date && x.BusinessDay.Date <= endDate.Date
-                    && (x.TenderType ?? string.Empty).Contains("TBC") && !Ledger.Sales.Any(s => s.TransactionSummaryId == x.Id))
+                    && Ledger.IsTBC(x) && !Ledger.Sales.Any(s => s.TransactionSummaryId == x.Id))
                 .Select(x => (DateTime?)x.BusinessDay.Date)
                 .Min();
         }
@@ -217,7 +218,7 @@ namespace Brinofen.Financial.Services
                 sale.CustomerId = request.CustomerId;
                 sale.InvoiceNumber = request.InvoiceNumber;
                 sale.Description = request.Description;
-                sale.Type = request.Type ?? ((summary.TenderType ?? string.Empty).Contains("TBC") ? 1 : 2);
+                sale.Type = request.Type ?? (Ledger.IsTBC(summary) ? 1 : 2);
             }
         }
 

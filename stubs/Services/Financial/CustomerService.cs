@@ -83,6 +83,12 @@ namespace Brinofen.Financial.Services
 
         public static StoredTransactionSummary Summary(StoredOnAccountSale sale) => Summaries.FirstOrDefault(x => x.Id == sale.TransactionSummaryId);
 
+        public static IEnumerable<StoredTransactionSummary> SummariesOf(long entityId, DateTime businessDay) =>
+            Summaries.Where(x => x.EntityId == entityId && x.BusinessDay.Date == businessDay.Date);
+
+        /// <summary>Whether the POS sale was tendered to be collected (else it was sold outside).</summary>
+        public static bool IsTBC(StoredTransactionSummary summary) => (summary.TenderType ?? string.Empty).Contains("TBC");
+
         public static IEnumerable<StoredOnAccountSalePayment> PaymentsOf(StoredOnAccountSale sale) =>
             Payments.Where(x => x.OnAccountSaleId == sale.Id && x.Type == StoredOnAccountSalePayment.Payment);
 
