@@ -123,11 +123,7 @@ namespace Brinofen.Inventory.Services
         {
             lock (Store.Sync)
             {
-                if (!Store.Table<StoredEntity>("entities").Any(x => x.Id == request.EntityId))
-                {
-                    throw new MissingResourceException("Entity not found.");
-                }
-
+                new EntityQueryService().GetById(request.EntityId); // an unknown entity throws, as listing its rules would
                 var rule = VendorItemRules.Save(Rules, request);
                 rule.EntityId = request.EntityId;
                 return rule.VendorItemRuleId;
