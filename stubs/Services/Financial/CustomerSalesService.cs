@@ -201,13 +201,18 @@ namespace Brinofen.Financial.Services
 
     public class CustomerSalesCommandService : ICustomerSalesCommandService
     {
-        /// <summary>Puts the sale on the customer's account, or moves it to another customer.</summary>
+        /// <summary>Puts the sale on the customer's account, or moves it to another customer, while its day is not finalized.</summary>
         public void UpdateTBCOutsideSale(long entityId, long userId, TBCOutsideSaleRequest request)
         {
             lock (Store.Sync)
             {
                 var summary = Ledger.Summaries.FirstOrDefault(x => x.Id == request.TransactionSummaryId && x.EntityId == entityId)
                     ?? throw new MissingResourceException("Sale not found.");
+                if (new BankingCloseQueryService().ValidateDayIsFinalized(entityId, summary.BusinessDay))
+                {
+                    throw new PreconditionFailedException("The day is finalized.");
+                }
+
                 var sale = Ledger.Sales.FirstOrDefault(x => x.TransactionSummaryId == summary.Id);
                 if (sale == null)
                 {
@@ -240,13 +245,14 @@ namespace Brinofen.Financial.Services
             }
         }
 
-        /// <summary>Takes the sale off the customer's account, unless something was paid against it.</summary>
+        /// <summary>Takes the sale off the customer's account, unless something was paid against it or its day is finalized.</summary>
         public bool DeleteTBCOutsideSale(long entityId, long userId, long? onAccountSaleId)
         {
             lock (Store.Sync)
             {
                 var sale = Ledger.Sales.FirstOrDefault(x => x.Id == onAccountSaleId && x.EntityId == entityId);
-                if (sale == null || Ledger.Payments.Any(x => x.OnAccountSaleId == sale.Id))
+                if (sale == null || Ledger.Payments.Any(x => x.OnAccountSaleId == sale.Id)
+                    || new BankingCloseQueryService().ValidateDayIsFinalized(entityId, Ledger.Summary(sale).BusinessDay))
                 {
                     return false;
                 }
