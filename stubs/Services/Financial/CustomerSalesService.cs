@@ -201,14 +201,15 @@ namespace Brinofen.Financial.Services
 
     public class CustomerSalesCommandService : ICustomerSalesCommandService
     {
-        /// <summary>Puts the sale on the customer's account, or moves it to another customer, while its day is not finalized.</summary>
+        /// <summary>Puts the sale on the customer's account, or moves it to another customer; on a finalized day only a sale on no customer's account.</summary>
         public void UpdateTBCOutsideSale(long entityId, long userId, TBCOutsideSaleRequest request)
         {
             lock (Store.Sync)
             {
                 var summary = Ledger.Summaries.FirstOrDefault(x => x.Id == request.TransactionSummaryId && x.EntityId == entityId)
                     ?? throw new MissingResourceException("Sale not found.");
-                if (new BankingCloseQueryService().ValidateDayIsFinalized(entityId, summary.BusinessDay))
+                if (Ledger.Sales.Any(x => x.TransactionSummaryId == summary.Id)
+                    && new BankingCloseQueryService().ValidateDayIsFinalized(entityId, summary.BusinessDay))
                 {
                     throw new PreconditionFailedException("The day is finalized.");
                 }
