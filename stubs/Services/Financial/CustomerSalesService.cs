@@ -208,13 +208,12 @@ namespace Brinofen.Financial.Services
             {
                 var summary = Ledger.Summaries.FirstOrDefault(x => x.Id == request.TransactionSummaryId && x.EntityId == entityId)
                     ?? throw new MissingResourceException("Sale not found.");
-                if (Ledger.Sales.Any(x => x.TransactionSummaryId == summary.Id)
-                    && new BankingCloseQueryService().ValidateDayIsFinalized(entityId, summary.BusinessDay))
+                var sale = Ledger.Sales.FirstOrDefault(x => x.TransactionSummaryId == summary.Id);
+                if (sale != null && new BankingCloseQueryService().ValidateDayIsFinalized(entityId, summary.BusinessDay))
                 {
                     throw new PreconditionFailedException("The day is finalized.");
                 }
 
-                var sale = Ledger.Sales.FirstOrDefault(x => x.TransactionSummaryId == summary.Id);
                 if (sale == null)
                 {
                     sale = new StoredOnAccountSale { Id = Store.NextId(Ledger.Sales, x => x.Id), EntityId = entityId, TransactionSummaryId = summary.Id };
