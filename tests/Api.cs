@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Principal;
@@ -8,7 +9,9 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Controllers;
+using Brinofen.Foundation.Services;
 using Brinofen.Foundation.Services.Contracts.QueryServices;
+using Brinofen.Stubs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -62,6 +65,21 @@ namespace Brinofen.Web.UI.Tests
             }
 
             return Client.Value.SendAsync(request).Result;
+        }
+
+        /// <summary>Runs the action while the user (clerk: entity 4, manager: entity 3) holds the task.</summary>
+        public static void With(string userName, string task, Action<string> action)
+        {
+            var user = Store.Table<StoredUser>("users").Single(x => x.UserName == userName);
+            user.Tasks.Add(task);
+            try
+            {
+                action(SignIn(userName, userName + "123"));
+            }
+            finally
+            {
+                user.Tasks.Remove(task);
+            }
         }
 
         public static HttpResponseMessage Get(string url, string token = null) => Send(HttpMethod.Get, url, token ?? SignIn());

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using Brinofen.Administration.Services;
+using Brinofen.Stubs;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -33,7 +35,8 @@ namespace Brinofen.Web.UI.Tests
 
             Assert.True(Api.Read<bool>(Api.Get(Checksum + $"GetResendTransactionsByDate?StoreNumber=101&SelectedDate={Yesterday}&EntityId=3", token)));
             Assert.False(Api.Read<bool>(Api.Get(Checksum + $"GetResendTransactionsByDate?StoreNumber=102&SelectedDate={Yesterday}&EntityId=4", token)));
-            Assert.True(Api.Read<bool>(Api.Get(Checksum + "GetResendTransactionByTransactionId?StoreNumber=102&PosTransactionId=6002&EntityId=4", token)));
+            Assert.True(Api.Read<bool>(Api.Get(Checksum + "GetResendTransactionByTransactionId?StoreNumber=102&PosTransactionId=6002&EntityId=4&UserId=40", token)));
+            Assert.Equal(1, Store.Table<TransactionResend>("transactionResends").Last().UserId);
             Assert.False(Api.Read<bool>(Api.Get(Checksum + "GetResendTransactionByTransactionId?StoreNumber=102&PosTransactionId=9999&EntityId=4", token)));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
@@ -29,8 +30,18 @@ namespace Brinofen.Web.UI.Tests
             };
             request.Headers.Add("Token", token);
 
-            Assert.Equal(HttpStatusCode.OK, new HttpClient(new HttpServer(config)).SendAsync(request).Result.StatusCode);
+            var client = new HttpClient(new HttpServer(config));
+
+            Assert.Equal(HttpStatusCode.OK, client.SendAsync(request).Result.StatusCode);
             Assert.Contains(Directory.GetFiles(folder, "BodyPart_*"), x => File.ReadAllText(x) == "item,qty\n100,5\n");
+
+            var truncated = new HttpRequestMessage(HttpMethod.Post, "http://localhost/" + Load)
+            {
+                Content = new StringContent("--XYZ\r\nContent-Disposition: form-data; name=\"file\"; filename=\"load.csv\"\r\n\r\nitem,qty\n100")
+            };
+            truncated.Content.Headers.ContentType = MediaTypeHeaderValue.Parse("multipart/form-data; boundary=XYZ");
+            truncated.Headers.Add("Token", token);
+            Assert.Equal(HttpStatusCode.InternalServerError, client.SendAsync(truncated).Result.StatusCode);
         }
 
         [Fact]

@@ -42,6 +42,21 @@ namespace Brinofen.Web.UI.Tests
         }
 
         [Fact]
+        public void OnlyAReportOfAStoreTheUserMayUseIsDownloadedOrDeleted()
+        {
+            var admin = Api.SignIn();
+            var reporter = Api.SignIn("reporter", "reporter123");
+            Api.Send(HttpMethod.Post, "Reporting/Api/DownloadReports?token=" + Uri.EscapeDataString(admin), null, new[] { new { Name = "DailySalesReport", Title = "Corporate only", OutputAs = "csv" } });
+            var corporate = (string)Downloads(admin, "entityId=&userId=1").Single(x => (string)x["Title"] == "Corporate only")["Id"];
+            Func<string, string, HttpStatusCode> download = (token, id) =>
+                Api.Send(HttpMethod.Get, "Api/DownloadCenter/GetDownloadById?reportId=" + id + "&token=" + Uri.EscapeDataString(token), null).StatusCode;
+
+            Assert.Equal(HttpStatusCode.Forbidden, download(reporter, corporate));
+            Assert.Equal(HttpStatusCode.Forbidden, download(Api.SignIn("manager", "manager123"), corporate));
+            Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Delete, "Api/DownloadCenter/DeleteReportById?reportId=" + corporate, reporter).StatusCode);
+        }
+
+        [Fact]
         public void GenerationDateIsShiftedByTheSignedInUsersStoreTimeZone()
         {
             var reporter = Api.SignIn("reporter", "reporter123");

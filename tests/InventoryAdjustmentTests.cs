@@ -111,7 +111,7 @@ namespace Brinofen.Web.UI.Tests
             var waste = History("Waste", 4, "2020-04-20", "2020-04-20");
             Assert.Equal(new[] { "BUN01 24 Food Donation", "MLK01 3 Food Donation" }, waste.Select(x => x["ProductCode"] + " " + (decimal)x["Qty"] + " " + x["Reason"]));
             var message = (MobileEventMessage)MessageUtility.Read(MxQueueType.MobileQueue).Last().Message;
-            Assert.Equal(new object[] { 4, new DateTime(2020, 4, 20, 12, 0, 0) }, new object[] { message.EntityId, message.BusinessDay });
+            Assert.Equal(new object[] { 4, new DateTime(2020, 4, 20) }, new object[] { message.EntityId, message.BusinessDay });
         }
 
         [Fact]

@@ -31,6 +31,8 @@ namespace Brinofen.Web.UI.Tests
             Assert.Equal(new[] { "Walk-in cooler:TOM01,CHK01,MLK01", "Dry storage:BUN01,CKD01" },
                 count["Locations"].Select(x => x["Location"] + ":" + string.Join(",", x["Items"].Select(i => (string)i["ItemCode"]))));
             Assert.Equal(HttpStatusCode.NotFound, Api.Get("Inventory/Count/Api/CountHistory?entityId=3&countId=999").StatusCode);
+            Api.With("clerk", "Inventory_InventoryCount_CanView", _ => Api.With("clerk", "Administration_Settings_CustomCounts_CanAccess",
+                token => Assert.Equal(HttpStatusCode.Forbidden, Api.Get("Inventory/Count/Api/CountHistory?entityId=4&countId=301", token).StatusCode)));
         }
 
         [Fact]

@@ -97,6 +97,11 @@ namespace Brinofen.Web.UI.Tests
             Assert.Equal(HttpStatusCode.Forbidden, Api.Get($"Api/Entity/4/Administration/ItemAllocation?bussinessDay={DateTime.Today:yyyy-MM-dd}", token).StatusCode);
             Assert.Equal(HttpStatusCode.BadRequest, Api.Send(HttpMethod.Post, "Api/Entity/3/Administration/StopItemAllocation?allocationId=0&vendorItemCode=T-AL5", token).StatusCode);
             Assert.Equal(HttpStatusCode.BadRequest, Api.Send(HttpMethod.Delete, "Api/Administration/DeleteStoreItemAllocation?allocationDetailId=1&storeNumber=&vendorItemCode=T-AL5", token).StatusCode);
+
+            // Allocation 2 (detail 3) is Store 102's.
+            Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Post, $"Api/Administration/PostUpdateAllocation?allocationId=2&quantity=5&date={DateTime.Today:yyyy-MM-dd}&vendorItemCode=PF-100", token).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Post, "Api/Entity/3/Administration/StopItemAllocation?allocationId=2&vendorItemCode=PF-100", token).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Delete, "Api/Administration/DeleteStoreItemAllocation?allocationDetailId=3&storeNumber=102&vendorItemCode=PF-100", token).StatusCode);
         }
     }
 }

@@ -57,6 +57,9 @@ namespace Brinofen.Web.UI.Tests
             Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Post, "Api/Entity/3/Administration/EntityItemUpdates", itemAdmin, update).StatusCode);
             Assert.Equal(HttpStatusCode.Forbidden, Api.Get("Api/Entity/4/Administration/ItemMaintenance", itemAdmin).StatusCode);
             Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Post, "Api/ItemMaintenance?isFavorite=true", itemAdmin, new { EntityId = 4, ItemId = 1 }).StatusCode);
+            var otherStoresRatio = new { MultiOrderRatios = new[] { new { VendorEntityItemId = 16, OrderRatio = 50m } } };
+            Assert.Equal(HttpStatusCode.NotFound, Api.Send(HttpMethod.Post, "Api/Entity/3/Administration/MultiOrderRatio", itemAdmin, otherStoresRatio).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Post, "Api/Entity/4/Administration/MultiOrderRatio", itemAdmin, otherStoresRatio).StatusCode);
         }
 
         [Fact]

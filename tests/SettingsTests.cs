@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using Brinofen.Foundation.Services;
 using Brinofen.Services.Shared.Auditing;
 using Brinofen.Stubs;
 using Newtonsoft.Json.Linq;
@@ -19,21 +18,6 @@ namespace Brinofen.Web.UI.Tests
         private static HttpResponseMessage Post(string url, object body, string token = null) => Api.Send(HttpMethod.Post, url, token ?? Api.SignIn(), body);
 
         private static List<JObject> List(string url, string token = null) => Api.Read<List<JObject>>(Api.Get(url, token));
-
-        /// <summary>Runs the action while the user (clerk: entity 4, manager: entity 3) holds the task.</summary>
-        private static void With(string userName, string task, Action<string> action)
-        {
-            var user = Store.Table<StoredUser>("users").Single(x => x.UserName == userName);
-            user.Tasks.Add(task);
-            try
-            {
-                action(Api.SignIn(userName, userName + "123"));
-            }
-            finally
-            {
-                user.Tasks.Remove(task);
-            }
-        }
 
         [Fact]
         public void AutoNotificationOverrideAndLanguageAreSavedForTheStore()
@@ -88,8 +72,15 @@ namespace Brinofen.Web.UI.Tests
         public void DeliveryScheduleRefusesZeroIdAndAStoreTheUserMayNotUse()
         {
             Assert.Equal(HttpStatusCode.BadRequest, Api.Send(HttpMethod.Delete, Api0 + "OrderDeliverySchedule?orderDeliveryScheduleId=0", Api.SignIn()).StatusCode);
-            With("clerk", "Administration_Settings_OrderingDeliverySchedule_CanAccess",
-                token => Assert.Contains("Entity 3 is not valid", Api.Get(Api0 + "OrderDeliverySchedule?entityId=3", token).Content.ReadAsStringAsync().Result));
+            Api.With("clerk", "Administration_Settings_OrderingDeliverySchedule_CanAccess", token =>
+            {
+                Assert.Contains("Entity 3 is not valid", Api.Get(Api0 + "OrderDeliverySchedule?entityId=3", token).Content.ReadAsStringAsync().Result);
+                var schedule = new { Id = 0, EntityId = 3, VendorId = 2, OrderDay = 2, DeliveryDue = new DateTime(2031, 3, 6), CoverUntil = new DateTime(2031, 3, 10) };
+                Assert.Equal(HttpStatusCode.Forbidden, Post(Api0 + "OrderDeliverySchedule", schedule, token).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, Post(Api0 + "OrderDeliverySchedule", new { Id = 1, EntityId = 4, VendorId = 2, OrderDay = 2 }, token).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Delete, Api0 + "OrderDeliverySchedule?orderDeliveryScheduleId=1", token).StatusCode);
+            });
+            Assert.Single(List(Api0 + "OrderDeliverySchedule?entityId=3"), x => (long)x["Id"] == 1);
         }
 
         [Fact]
@@ -102,6 +93,17 @@ namespace Brinofen.Web.UI.Tests
 
             Assert.Equal(HttpStatusCode.NoContent, Api.Send(HttpMethod.Delete, Api0 + "OrderSchedule?actionItemId=" + saved["ActionItemId"], Api.SignIn()).StatusCode);
             Assert.DoesNotContain(List(Api0 + "OrderSchedule?entityId=5"), x => (int)x["VendorId"] == 8);
+        }
+
+        [Fact]
+        public void ScheduledOrderOfAStoreTheUserMayNotUseIsRefused()
+        {
+            Api.With("clerk", "Administration_Settings_SetupScheduledOrdering_CanAccess", token =>
+            {
+                Assert.Equal(HttpStatusCode.Forbidden, Api.Send(HttpMethod.Delete, Api0 + "OrderSchedule?actionItemId=1", token).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, Post(Api0 + "OrderSchedule?entityId=4", new { ActionItemId = 1, VendorId = 2, ActionItemDate = new DateTime(2031, 4, 1) }, token).StatusCode);
+            });
+            Assert.Single(List(Api0 + "OrderSchedule?entityId=3"), x => (long)x["ActionItemId"] == 1);
         }
 
         [Fact]
@@ -123,11 +125,11 @@ namespace Brinofen.Web.UI.Tests
         [Fact]
         public void OrderSettingsNeedBothTasks()
         {
-            With("clerk", "Administration_Settings_CanZeroSuggestedQuantity",
+            Api.With("clerk", "Administration_Settings_CanZeroSuggestedQuantity",
                 token => Assert.Equal(HttpStatusCode.Forbidden, Post(Api0 + "OrderSettings", new { EntityId = 4, ZeroSuggestedQty = true }, token).StatusCode));
-            With("manager", "Administration_Settings_CanEditBuildTo",
+            Api.With("manager", "Administration_Settings_CanEditBuildTo",
                 token => Assert.Equal(HttpStatusCode.Forbidden, Api.Get(Api0 + "OrderSettings?entityId=3", token).StatusCode));
-            With("manager", "Administration_Settings_CanZeroSuggestedQuantity", _ => With("manager", "Administration_Settings_CanEditBuildTo",
+            Api.With("manager", "Administration_Settings_CanZeroSuggestedQuantity", _ => Api.With("manager", "Administration_Settings_CanEditBuildTo",
                 token => Assert.Equal(HttpStatusCode.OK, Api.Get(Api0 + "OrderSettings?entityId=3", token).StatusCode)));
         }
 

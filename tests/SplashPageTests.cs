@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using Brinofen.Administration.Services.Contracts.Responses;
+using Brinofen.Stubs;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -60,6 +62,16 @@ namespace Brinofen.Web.UI.Tests
 
             Assert.Equal(HttpStatusCode.NotFound, Api.Get(Splash + "GetContentById?splashPageId=9999", token).StatusCode);
             Assert.Equal(HttpStatusCode.BadRequest, Api.Get(Splash + $"GetContentBasedOnZonesByEntityId?entityId=0&date={Day:yyyy-MM-dd}", token).StatusCode);
+
+            // A page of a zone that is gone is listed without its zone.
+            var page = Save(token, new { Title = "Test gone zone", ZoneId = 41, Content = "<p>x</p>", IntroductionDate = Day, DiscontinueDate = Day, IsActive = true });
+            lock (Store.Sync)
+            {
+                Store.Table<SplashContentResponse>("splashContents").Single(x => x.Id == page).ZoneId = 998;
+            }
+
+            var listed = Api.Read<List<JObject>>(Api.Get(Splash + "GetSplashListWithNoContent", token)).Single(x => (long)x["Id"] == page);
+            Assert.Equal(JTokenType.Null, listed["ZoneName"].Type);
         }
     }
 }

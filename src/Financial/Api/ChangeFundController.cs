@@ -86,7 +86,7 @@ public class ChangeFundController : RESTController
 
         var translation = _translationService.Translate<L10N>(user.Culture);
 
-        if (_bankingFloatCountQueryService.GetByEntityAndDateAndType(bankingFloatCount.EntityId, bankingFloatCount.FloatDate, bankingFloatCount.ChangeFundType).Locked)
+        if (_bankingFloatCountQueryService.GetByEntityAndDateAndType(entityId, bankingFloatCount.FloatDate, bankingFloatCount.ChangeFundType).Locked)
         {
             throw new PreconditionFailedException(translation.ChangeFundIsAlreadyAuthorized);
         }

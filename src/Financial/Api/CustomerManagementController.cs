@@ -55,19 +55,19 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         public HttpResponseMessage PostCustomer([FromBody] Customer customer)
         {
             var customerRequest = _mapper.Map<CustomerRequest>(customer);
+            var allCustomers = _customerQueryService.GetCustomersByEntity(customer.EntityId).ToList();
+
+            // Another customer of the entity with the same account name is a conflict
+            if (allCustomers.Any(
+                a => a.Id != customer.Id && a.AccountName.Trim().Equals(customer.AccountName.Trim(), System.StringComparison.OrdinalIgnoreCase)))
+            {
+                return new HttpResponseMessage(HttpStatusCode.Conflict);
+            }
 
             // If the customer doesn't have a id it is a new entry
             // otherwise its an update entry
             if (!customer.Id.HasValue)
             {
-                var allCustomers = _customerQueryService.GetCustomersByEntity(customer.EntityId).ToList();
-
-                if (allCustomers.Any(
-                    a => a.AccountName.Trim().Equals(customer.AccountName.Trim(), System.StringComparison.OrdinalIgnoreCase)))
-                {
-                    return new HttpResponseMessage(HttpStatusCode.Conflict);
-                }
-
                 _customerCommandService.SaveCustomer(customerRequest, _authenticationService.UserId);
             }
             else

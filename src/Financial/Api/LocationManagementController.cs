@@ -106,16 +106,20 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             else
             {
                 // get original location for comparison before update
+                var orignalLocation = _offsiteLocationQueryService.GetOffsiteLocationById(offsiteLocationRequest.EntityId, offsiteLocation.Id.Value);
+                if (orignalLocation == null)
+                {
+                    return new HttpResponseMessage(HttpStatusCode.NotFound);
+                }
+
+                // if the status is different
+                if (offsiteLocationRequest.Active != orignalLocation.Active)
+                {
+                    auditTypes.Add("StatusChanged");
+                }
+
                 if (offsiteLocationRequest.Address1 != null)
                 {
-                    var orignalLocation = _offsiteLocationQueryService.GetOffsiteLocationById(offsiteLocationRequest.EntityId, offsiteLocation.Id.Value);
-
-                    // if the status is different
-                    if (offsiteLocationRequest.Active != orignalLocation.Active)
-                    {
-                        auditTypes.Add("StatusChanged");
-                    }
-
                     // if the address is different
                     if (offsiteLocationRequest.Address1 != orignalLocation.Address1)
                     {

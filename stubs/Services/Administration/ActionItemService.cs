@@ -23,6 +23,14 @@ namespace Brinofen.Administration.Services
             }
         }
 
+        public ActionItemResponse GetById(long actionItemId)
+        {
+            lock (Store.Sync)
+            {
+                return Store.Copy(Find(actionItemId));
+            }
+        }
+
         /// <summary>Adds the action item where its id is 0, else updates the stored one.</summary>
         public void Save(SaveActionItemRequest request)
         {

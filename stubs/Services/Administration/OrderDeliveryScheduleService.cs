@@ -23,6 +23,14 @@ namespace Brinofen.Administration.Services
             }
         }
 
+        public OrderDeliveryScheduleResponse GetOrderDeliveryScheduleById(long orderDeliveryScheduleId)
+        {
+            lock (Store.Sync)
+            {
+                return Store.Copy(Find(orderDeliveryScheduleId));
+            }
+        }
+
         /// <summary>Adds the schedule where its id is 0, else updates the stored one.</summary>
         public void SaveUpdateOrderDeliverySchedule(OrderDeliveryScheduleRequest request)
         {

@@ -16,11 +16,17 @@ namespace Brinofen.Administration.Services.Contracts.QueryServices
     public interface IOrderDeliveryScheduleQueryService
     {
         IEnumerable<OrderDeliveryScheduleResponse> GetOrderDeliverySchedulesByEntityId(long entityId);
+
+        /// <summary>The stored schedule; an unknown one is missing.</summary>
+        OrderDeliveryScheduleResponse GetOrderDeliveryScheduleById(long orderDeliveryScheduleId);
     }
 
     public interface IActionItemQueryService
     {
         IEnumerable<ActionItemResponse> GetByEntityId(long entityId);
+
+        /// <summary>The stored action item; an unknown one is missing.</summary>
+        ActionItemResponse GetById(long actionItemId);
     }
 }
 

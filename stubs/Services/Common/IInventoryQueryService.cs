@@ -14,6 +14,12 @@ namespace Brinofen.Inventory.Services.Contracts.QueryServices
         /// <summary>How many allocations of the vendor item code run over the same dates.</summary>
         int GetMatchingAllocationsCount(string vendorItemCode, DateTime allocationStartDate, DateTime allocationEndDate);
 
+        /// <summary>A period of the allocation; an unknown allocation is missing.</summary>
+        AllocationAdminResponse GetAllocationById(long allocationId);
+
+        /// <summary>The allocation period with the detail id; an unknown one is missing.</summary>
+        AllocationAdminResponse GetAllocationByDetailId(long allocationDetailId);
+
         IEnumerable<EntityItemMaintenanceResponse> GetItemsForItemMaintenance(long entityId);
 
         decimal RecalculateBOMCost(long itemId, long entityId, decimal? currentUnitCost);

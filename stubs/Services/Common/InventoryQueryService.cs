@@ -61,6 +61,22 @@ namespace Brinofen.Inventory.Services
             }
         }
 
+        public AllocationAdminResponse GetAllocationById(long allocationId)
+        {
+            lock (Store.Sync)
+            {
+                return Store.Copy(InventoryItemCommandService.Allocation(x => x.AllocationId == allocationId));
+            }
+        }
+
+        public AllocationAdminResponse GetAllocationByDetailId(long allocationDetailId)
+        {
+            lock (Store.Sync)
+            {
+                return Store.Copy(InventoryItemCommandService.Allocation(x => x.AllocationDetailId == allocationDetailId));
+            }
+        }
+
         /// <summary>The ids of the allocations of the vendor item code over the same dates.</summary>
         public static IEnumerable<long> MatchingAllocations(string vendorItemCode, DateTime allocationStartDate, DateTime allocationEndDate)
         {

@@ -134,7 +134,7 @@ namespace Brinofen.Inventory.Services
             }
         }
 
-        private static AllocationAdminResponse Allocation(Func<AllocationAdminResponse, bool> match)
+        internal static AllocationAdminResponse Allocation(Func<AllocationAdminResponse, bool> match)
         {
             return ItemData.Allocations.FirstOrDefault(match) ?? throw new MissingResourceException("Allocation not found.");
         }

@@ -37,6 +37,7 @@ namespace Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api
         public List<Models.Transaction> GetTransactions([FromUri] TransactionRequest request)
         {
             ThrowErrorIfEntityIdIsInvalid(request.EntityId);
+            request.UserId = ((BaseIdentity)User.Identity).UserId;
             var transactionList = _cloudLinkQueryService.GetTransactions(request.StoreNumber, request.SelectedDate, request.UserId, request.EntityId);
             return _mapper.Map<List<Models.Transaction>>(transactionList);
         }
@@ -52,6 +53,7 @@ namespace Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api
         public bool GetResendTransactionsByDate([FromUri] TransactionRequest request)
         {
             ThrowErrorIfEntityIdIsInvalid(request.EntityId);
+            request.UserId = ((BaseIdentity)User.Identity).UserId;
             return _cloudLinkQueryService.ResendTransactionsByDate(request.StoreNumber, request.SelectedDate, request.UserId, request.EntityId);
         }
 
@@ -66,6 +68,7 @@ namespace Brinofen.Web.UI.Areas.Administration.DailyChecksum.Api
         public bool GetResendTransactionByTransactionId([FromUri] TransactionRequest request)
         {
             ThrowErrorIfEntityIdIsInvalid(request.EntityId);
+            request.UserId = ((BaseIdentity)User.Identity).UserId;
             return _cloudLinkQueryService.ResendTransactionByTransactionId(request.StoreNumber, request.PosTransactionId, request.UserId, request.EntityId);
         }
     }

@@ -79,7 +79,7 @@ namespace Brinofen.Web.UI.Areas.Administration.DataExport.Api
 
                 if (entityIds == null)
                 {
-                    ThrowExceptionIfParameterIsNullOrZeroOrEmpty("Entity List for Data Export", "Supplied parameter");
+                    ThrowExceptionIfParameterIsNullOrZeroOrEmpty(entityIds, "Entity List for Data Export");
                 }
 
             request.EntityIds = entityIds.ToList();

@@ -24,6 +24,11 @@ namespace Brinofen.Web.UI.Areas.Administration.DataLoad.Api
             return Request.Content.ReadAsMultipartAsync(provider).
                 ContinueWith<HttpResponseMessage>(o =>
                 {
+                    if (o.IsFaulted)
+                    {
+                        return Request.CreateErrorResponse(HttpStatusCode.InternalServerError, o.Exception);
+                    }
+
                     return new HttpResponseMessage();
                 });
 

@@ -45,7 +45,7 @@ namespace Brinofen.Web.UI.Areas.Administration.HelpDesk.Api
         [Route("Administration/HelpDesk/Api/GetScripts")]
         public IEnumerable<HelpDeskScript> GetScripts(bool inlcudeInactive = false)
         {
-            var results = _helpDeskQueryService.GetScripts(false);
+            var results = _helpDeskQueryService.GetScripts(inlcudeInactive);
             return _mapper.Map<IEnumerable<HelpDeskScript>>(results);
         }
                 

@@ -97,6 +97,7 @@ namespace Brinofen.Web.UI.Areas.Administration.ItemAllocation.Api
         {
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(allocationId, "allocationId");
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(vendorItemCode, "vendorItemCode");
+            ThrowErrorIfEntityIdIsInvalid(_inventoryQueryService.GetAllocationById(allocationId).EntityId);
 
             var user = _authenticationService.User;
             _inventoryItemCommandService.StopAllocationAndMatchingAllocations(allocationId, user.UserName);
@@ -114,6 +115,7 @@ namespace Brinofen.Web.UI.Areas.Administration.ItemAllocation.Api
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(allocationId, "allocationId");
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(vendorItemCode, "vendorItemCode");
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(date, "date");
+            ThrowErrorIfEntityIdIsInvalid(_inventoryQueryService.GetAllocationById(allocationId).EntityId);
             var user = _authenticationService.User;
             _inventoryItemCommandService.UpdateAllocationManually(allocationId, quantity, date, user.UserName);
             var auditEvent = AuditEvent.Inventory_Allocation_Modified_By_User;
@@ -129,6 +131,7 @@ namespace Brinofen.Web.UI.Areas.Administration.ItemAllocation.Api
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(allocationDetailId, "allocationDetailId");
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(storeNumber, "storeNumber");
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(vendorItemCode, "vendorItemCode");
+            ThrowErrorIfEntityIdIsInvalid(_inventoryQueryService.GetAllocationByDetailId(allocationDetailId).EntityId);
             var user = _authenticationService.User;
             _inventoryItemCommandService.DeleteAllocationByAllocationDetailId(allocationDetailId);
             var auditEvent = AuditEvent.Inventory_Allocation_Removed_By_User;

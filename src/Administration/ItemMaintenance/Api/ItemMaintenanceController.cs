@@ -13,6 +13,7 @@ using Swashbuckle.Swagger.Annotations;
 using System.Net;
 using Brinofen.Inventory.Services.Contracts.CommandServices;
 using Brinofen.Inventory.Services.Contracts.Requests;
+using Brinofen.Services.Shared.Exceptions;
 
 namespace Brinofen.Web.UI.Areas.Administration.ItemMaintenance.Api
 {
@@ -62,11 +63,19 @@ namespace Brinofen.Web.UI.Areas.Administration.ItemMaintenance.Api
         [Permission(Task.Administration_ItemMaintenance_CanAccess)]
         [Route("Api/Entity/{entityId}/Administration/MultiOrderRatio")]
 
-        public void PostVendorEntityItemSetMultiOrderRatios([FromBody]EntityItemForMaintenance item)
+        public void PostVendorEntityItemSetMultiOrderRatios(long entityId, [FromBody]EntityItemForMaintenance item)
         {
+            ThrowErrorIfEntityIdIsInvalid(entityId);
+            var entityVendorItemIds = _inventoryQueryService.GetItemsForItemMaintenance(entityId).SelectMany(i => i.MultiOrderRatios).Select(v => v.VendorEntityItemID).ToList();
+
             var multiOrderRatios = new List<KeyValuePair<long, decimal>>();
             foreach (var veItem in item.MultiOrderRatios)
             {
+                if (!entityVendorItemIds.Contains(veItem.VendorEntityItemId))
+                {
+                    throw new MissingResourceException("Vendor entity item not found.");
+                }
+
                 var ratio = veItem.OrderRatio / 100;
                 multiOrderRatios.Add(new KeyValuePair<long, decimal>(veItem.VendorEntityItemId, ratio));
             }

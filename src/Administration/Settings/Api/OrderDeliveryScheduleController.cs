@@ -37,6 +37,11 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api {
         public void PostOrderDeliverySchedule([FromBody]Models.OrderDeliverySchedule orderDeliverySchedule)
         {
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(orderDeliverySchedule, "Supplied parameter");            
+            ThrowErrorIfEntityIdIsInvalid(orderDeliverySchedule.EntityId);
+            if (orderDeliverySchedule.Id != 0)
+            {
+                ThrowErrorIfEntityIdIsInvalid(_orderDeliveryScheduleQueryService.GetOrderDeliveryScheduleById(orderDeliverySchedule.Id).EntityId);
+            }
             OrderDeliveryScheduleRequest request = _mapper.Map<OrderDeliveryScheduleRequest>(orderDeliverySchedule);
             _orderDeliveryScheduleCommandService.SaveUpdateOrderDeliverySchedule(request);
         }
@@ -44,6 +49,7 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api {
         public void DeleteOrderDeliverySchedule([FromUri]long orderDeliveryScheduleId)
         {
             ThrowExceptionIfParameterIsNullOrZeroOrEmpty(orderDeliveryScheduleId, "Supplied parameter");
+            ThrowErrorIfEntityIdIsInvalid(_orderDeliveryScheduleQueryService.GetOrderDeliveryScheduleById(orderDeliveryScheduleId).EntityId);
             _orderDeliveryScheduleCommandService.DeleteOrderDeliverySchedule(orderDeliveryScheduleId);
         }
     }

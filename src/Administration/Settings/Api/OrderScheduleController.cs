@@ -47,6 +47,7 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
         [Route("Administration/Settings/Api/OrderSchedule")]
         public void Delete([FromUri]int actionItemId)
         {
+            ThrowErrorIfEntityIdIsInvalid(_actionItemQueryService.GetById(actionItemId).EntityId);
             _actionItemCommandService.DeleteById(actionItemId);
         }
 
@@ -55,6 +56,10 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
         public void Post([FromBody]Inventory.Order.Api.Models.ScheduledOrderHeader orderSchedule, [FromUri]long entityId)
         {
             ThrowErrorIfEntityIdIsInvalid(entityId);
+            if (orderSchedule.ActionItemId != 0)
+            {
+                ThrowErrorIfEntityIdIsInvalid(_actionItemQueryService.GetById(orderSchedule.ActionItemId).EntityId);
+            }
             var request =new SaveActionItemRequest
             {                        
                 ActionItemId = orderSchedule.ActionItemId, 

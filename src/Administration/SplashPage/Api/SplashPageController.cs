@@ -163,6 +163,8 @@ namespace Brinofen.Web.UI.Areas.Administration.SplashPage.Api
                 if (response.ZoneId.HasValue)
                 {
                     var zone = zones.FirstOrDefault(x => x.ZoneId == response.ZoneId.Value);
+                    if (zone == null)
+                        return;
                     response.ZoneName = zone.ZoneName;
                     response.ZoneTypeName = zone.ZoneType.ZoneTypeName;
                     response.ZoneTypeId = zone.ZoneType.Id;

@@ -95,9 +95,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api.Models
         {
             get
             {
-                // Compared only against the empty string, so any other DepositManager value
-                // produces the label text.
-                if (DepositManager != string.Empty)
+                // A missing or empty DepositManager means no deposit was made, and gives no label.
+                if (!string.IsNullOrEmpty(DepositManager))
                 {
                     // Produces text such as "name on date", with the date in the current culture's
                     // default DateTime format.

@@ -273,12 +273,12 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
             });
 
             {
-                // The message carries the apply date, not the trading day's calendar date, and
+                // The message carries the trading day's calendar date, as the adjustment does, and
                 // uses the Waste event type.
                 var message = new MobileEventMessage
                 {
                     EntityId = (int)entityId,
-                    BusinessDay = date,
+                    BusinessDay = day.CalendarDay,
                     EventDrivenType = (short)EventDrivenType.Waste
                 };
 

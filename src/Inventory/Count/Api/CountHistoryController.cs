@@ -50,6 +50,8 @@ namespace Brinofen.Web.UI.Areas.Inventory.Count.Api
                 throw new MissingResourceException("Stock count not found.");
             }
 
+            ThrowErrorIfEntityIdIsInvalid(count.Header.EntityId);
+
             return _mapper.Map<InventoryCount>(count);
         }
     }

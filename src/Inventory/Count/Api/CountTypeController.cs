@@ -93,12 +93,15 @@ namespace Brinofen.Web.UI.Areas.Inventory.Count.Api
             var request = _mapper.Map<IEnumerable<Brinofen.Inventory.Services.Contracts.Requests.CustomCountTypeRequest>>(customCountTypes);
             // Saving happens before subscribers are told, so a failed save sends no notification.
             _stockCountLocationCommandService.InsertOrUpdateCustomCountType(request);
-            // An empty mapped batch saves nothing to announce; only the first item's store is
-            // notified.
+            // An empty mapped batch saves nothing to announce; each store in the batch is
+            // notified once, and null items are skipped.
             if (request != null && request.Any())
             {
                 //Update subscribers
-                ApplicationHub.CountSettingsChanged(request.FirstOrDefault().EntityId);
+                foreach (var entityId in request.Where(r => r != null).Select(r => r.EntityId).Distinct())
+                {
+                    ApplicationHub.CountSettingsChanged(entityId);
+                }
             }
         }
         #endregion

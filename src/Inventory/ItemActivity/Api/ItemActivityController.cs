@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using System.Web.Http;
 using AutoMapper;
 using Brinofen.Administration.Services.Contracts.QueryServices;
@@ -141,7 +140,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.ItemActivity.Api
                 var key = "{" + keyValue[0] + "}";
                 var value = keyValue[1];
 
-                resultContent = Regex.Replace(resultContent, key, value);
+                resultContent = resultContent.Replace(key, value);
             }
 
             return resultContent;

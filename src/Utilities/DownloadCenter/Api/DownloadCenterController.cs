@@ -69,12 +69,19 @@ namespace Brinofen.Web.UI.Areas.Utilities.DownloadCenter.Api
         [Permission(Task.Administration_Settings_DownloadCenter_CanView)]
         public void DeleteReportById([FromUri] int reportId)
         {
+            CachedReportResponse cachedReport = _reportingQueryService.GetCachedReportById(reportId);
+            if (cachedReport != null)
+            {
+                ThrowErrorIfEntityIdIsInvalid(cachedReport.EntityId);
+            }
+
             _reportingCommandService.DeleteCachedReport(reportId);
         }
 
         [Route("Api/DownloadCenter/GetDownloadById")]
         [AllowAnonymous]
         [QueryStringAuthenticationFilter]
+        [Permission(Task.Administration_Settings_DownloadCenter_CanView)]
         public FileStreamResult GetDownloadById([FromUri] int reportId)
         {
             CachedReportResponse cachedReport = _reportingQueryService.GetCachedReportById(reportId);
@@ -82,6 +89,8 @@ namespace Brinofen.Web.UI.Areas.Utilities.DownloadCenter.Api
             {
                 throw new CustomErrorMessageException(HttpStatusCode.NotFound, new ErrorMessage("Report not found."));
             }
+
+            ThrowErrorIfEntityIdIsInvalid(cachedReport.EntityId);
 
             long userId = _authenticationService.User.Id;
             _reportingCommandService.UpdateCachedReportLastDownload(cachedReport.Id, userId);
