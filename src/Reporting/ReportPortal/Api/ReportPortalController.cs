@@ -26,7 +26,7 @@ namespace Brinofen.Web.UI.Areas.Reporting.ReportPortal.Api
             IAuthenticationService authenticationService, ILocalisationQueryService localisationQueryService,
             IReportingQueryService reportingQueryService, IDropDownListQueryService dropdownListQueryService)
             : base(userAuthenticationQueryService
-                , "日")
+                , "")
         {
             _mapper = mapper;
             _authenticationService = authenticationService;
