@@ -68,11 +68,11 @@ namespace Brinofen.Web.UI.Areas.Forecasting.Api.Models
                     { 
                         // Rows with the same item and the same value collapse to one. The same
                         // item with two different values stays as two rows.
-                        var dstResp = src.SalesItemAdjustments.GroupBy(
+                        var distinctAdjustments = src.SalesItemAdjustments.GroupBy(
                             f => new { f.SalesItemId, f.TransactionAdjustment }).Select(s => s.First()).ToList();
 
                         // Zero and negative percentages are dropped.
-                        dst.SalesItemAdjustments = dstResp.Where(x => x.TransactionAdjustment > 0).Select(s => new SalesItemAdjustment
+                        dst.SalesItemAdjustments = distinctAdjustments.Where(x => x.TransactionAdjustment > 0).Select(s => new SalesItemAdjustment
                         {
                             SalesItemId = s.SalesItemId,
                             TransactionAdjustment = s.TransactionAdjustment,
