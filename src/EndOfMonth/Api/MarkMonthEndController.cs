@@ -170,7 +170,7 @@ namespace Brinofen.Web.UI.Areas.EndOfMonth.Api
            .Where(x => x.ListType == "NoUtilityPaymentReasons" && x.IsActive)
            .Select(x => x.Value)
            .ToArray()
-        : (IEnumerable<string>)new List<string>();
+        : new List<string>();
 
       return noPaymentReasons;
     }
