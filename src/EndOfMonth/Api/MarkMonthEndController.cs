@@ -224,8 +224,7 @@ namespace Brinofen.Web.UI.Areas.EndOfMonth.Api
         UserId = _authenticationService.User.Id
       };
 
-      var dateUtilities = _bankingCloseQueryService.GetUnFinalizedDaysByDateRange(endOfMonthApiAttributesRequest);
-      return dateUtilities;
+      return _bankingCloseQueryService.GetUnFinalizedDaysByDateRange(endOfMonthApiAttributesRequest);
     }
 
     [Route("Api/EndOfMonth/AccrualsAndReversals")]
