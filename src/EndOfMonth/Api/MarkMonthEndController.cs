@@ -170,7 +170,7 @@ namespace Brinofen.Web.UI.Areas.EndOfMonth.Api
            .Where(x => x.ListType == "NoUtilityPaymentReasons" && x.IsActive)
            .Select(x => x.Value)
            .ToArray()
-        : (IEnumerable<string>)new List<string>();
+        : new List<string>();
 
       return noPaymentReasons;
     }
@@ -224,8 +224,7 @@ namespace Brinofen.Web.UI.Areas.EndOfMonth.Api
         UserId = _authenticationService.User.Id
       };
 
-      var dateUtilities = _bankingCloseQueryService.GetUnFinalizedDaysByDateRange(endOfMonthApiAttributesRequest);
-      return dateUtilities;
+      return _bankingCloseQueryService.GetUnFinalizedDaysByDateRange(endOfMonthApiAttributesRequest);
     }
 
     [Route("Api/EndOfMonth/AccrualsAndReversals")]
