@@ -14,7 +14,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Count.Api.Models
         Add = 5
     }
 
-    public enum TravlePathLocation
+    public enum TravelPathLocation
     {
         SystemDefault = 1,
         SystemNewItem = 2,
