@@ -54,7 +54,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
         public AdjustmentController(IWasteListQueryService wasteListQueryService,
             IFoodDonationQueryService foodDonationQueryService,
             IFoodDonationCommandService foodDonationCommandService,
-            IAdjustmentCommandService AdjustmentCommandService,
+            IAdjustmentCommandService adjustmentCommandService,
             IMxDayQueryService dayQueryService,
             IMapper mapper,
             IAuthenticationService authenticationService,
@@ -67,7 +67,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
             _wasteListQueryService = wasteListQueryService;
             _foodDonationQueryService = foodDonationQueryService;
             _foodDonationCommandService = foodDonationCommandService;
-            _adjustmentCommandService = AdjustmentCommandService;
+            _adjustmentCommandService = adjustmentCommandService;
             _dayQueryService = dayQueryService;
             _mapper = mapper;
             _authenticationService = authenticationService;
