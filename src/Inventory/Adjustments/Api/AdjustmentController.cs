@@ -91,8 +91,8 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
         {
             // Reasons come back as dropdown items, so the response keeps the id/text shape of
             // DropDownListItemResponse.
-            IEnumerable<DropDownListItemResponse> wasteItemResponse = _wasteListQueryService.GetWasteReasons(entityId);
-            return _mapper.Map<IEnumerable<DropdownListItem>>(wasteItemResponse);
+            IEnumerable<DropDownListItemResponse> wasteReasonResponses = _wasteListQueryService.GetWasteReasons(entityId);
+            return _mapper.Map<IEnumerable<DropdownListItem>>(wasteReasonResponses);
         }
 
         [Route("Api/Entity/{entityId}/Inventory/WasteItems")]
