@@ -35,7 +35,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api.Models
                 .ForMember(x => x.UnitUom, opt => opt.MapFrom(y => y.WasteUom))
                 .ForMember(x => x.TotalUnits, opt => opt.MapFrom(y => y.UnitCount * y.DonationToWasteConversion))
                 .ForMember(x => x.IsRaw, opt => opt.MapFrom(y => y.Type == "Raw" ? true : false))
-                .ForMember(x => x.Reason, opt => opt.MapFrom(z=> "Food Donation"));
+                .ForMember(x => x.Reason, opt => opt.MapFrom(z=> Constants.FoodDonationReason));
 
         }
     }
