@@ -54,7 +54,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
         public AdjustmentController(IWasteListQueryService wasteListQueryService,
             IFoodDonationQueryService foodDonationQueryService,
             IFoodDonationCommandService foodDonationCommandService,
-            IAdjustmentCommandService AdjustmentCommandService,
+            IAdjustmentCommandService adjustmentCommandService,
             IMxDayQueryService dayQueryService,
             IMapper mapper,
             IAuthenticationService authenticationService,
@@ -67,7 +67,7 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
             _wasteListQueryService = wasteListQueryService;
             _foodDonationQueryService = foodDonationQueryService;
             _foodDonationCommandService = foodDonationCommandService;
-            _adjustmentCommandService = AdjustmentCommandService;
+            _adjustmentCommandService = adjustmentCommandService;
             _dayQueryService = dayQueryService;
             _mapper = mapper;
             _authenticationService = authenticationService;
@@ -91,8 +91,8 @@ namespace Brinofen.Web.UI.Areas.Inventory.Adjustments.Api
         {
             // Reasons come back as dropdown items, so the response keeps the id/text shape of
             // DropDownListItemResponse.
-            IEnumerable<DropDownListItemResponse> wasteItemResponse = _wasteListQueryService.GetWasteReasons(entityId);
-            return _mapper.Map<IEnumerable<DropdownListItem>>(wasteItemResponse);
+            IEnumerable<DropDownListItemResponse> wasteReasonResponses = _wasteListQueryService.GetWasteReasons(entityId);
+            return _mapper.Map<IEnumerable<DropdownListItem>>(wasteReasonResponses);
         }
 
         [Route("Api/Entity/{entityId}/Inventory/WasteItems")]
