@@ -13,11 +13,11 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
 {
     public class SmartyStreetsService : ISmartyStreetsService
     {
-        private readonly IAppSettingsQueryService _appSettingsQueryQueryService;
+        private readonly IAppSettingsQueryService _appSettingsQueryService;
         
-        public SmartyStreetsService(IAppSettingsQueryService appsetingSettingsQueryService)
+        public SmartyStreetsService(IAppSettingsQueryService appSettingsQueryService)
         {
-            _appSettingsQueryQueryService = appsetingSettingsQueryService;
+            _appSettingsQueryService = appSettingsQueryService;
         }
         
         /// <summary>
@@ -25,7 +25,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
         /// </summary>
         public AutoCompleteSuggestions GetAutoCompleteAddresses(string prefix)
         {
-            var smartyStreetSetting = _appSettingsQueryQueryService.GetSmartyStreetSettings();
+            var smartyStreetSetting = _appSettingsQueryService.GetSmartyStreetSettings();
             using (var wc = new WebClient {BaseAddress = smartyStreetSetting.AutoCompleteApiUrl })
             {
                 wc.QueryString = new NameValueCollection
@@ -51,7 +51,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
         /// </summary>
         public List<ValidatedAddress> GetValidatedAddress(string street, string city, string state, string zipCode)
         {
-            var smartyStreetSetting = _appSettingsQueryQueryService.GetSmartyStreetSettings();
+            var smartyStreetSetting = _appSettingsQueryService.GetSmartyStreetSettings();
 
             using (var wc = new WebClient { BaseAddress = smartyStreetSetting.ValidateApiUrl })
             {
