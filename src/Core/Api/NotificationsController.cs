@@ -35,7 +35,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api
         {
             var notificationAreaSettings = _notificationAreaSettingQueryService.GetNotificationAreaSettings().Where(x => x.Active);
 
-            var sortedNotificationArea = _notificationAreaServices.Join(notificationAreaSettings, 
+            var sortedNotificationAreas = _notificationAreaServices.Join(notificationAreaSettings, 
                 notificationAreaService => notificationAreaService.Identifier(), 
                 notificationAreaSetting => notificationAreaSetting.NotificationAreaIdentifier, 
                 (notificationAreaService, notificationAreaSetting) => new
@@ -46,12 +46,12 @@ namespace Brinofen.Web.UI.Areas.Core.Api
 
             var result = new List<NotificationArea>();
 
-            foreach (var sortedNotificationArea1 in sortedNotificationArea)
+            foreach (var sortedNotificationArea in sortedNotificationAreas)
             {
-                result.AddRange(sortedNotificationArea1.notifications.Select(x => new NotificationArea {
+                result.AddRange(sortedNotificationArea.notifications.Select(x => new NotificationArea {
                     Name = x.Name,
                     Notifications = x.Notifications,
-                    SortOrder = sortedNotificationArea1.SortOrder
+                    SortOrder = sortedNotificationArea.SortOrder
                 }));
             }
 
