@@ -14,7 +14,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Interfaces
 
         void TranslateTransferStatus(TransferReporting transfer);
 
-        void TranslateTransferStatus(IEnumerable<TransferHeader> transfer);
+        void TranslateTransferStatus(IEnumerable<TransferHeader> transfers);
     }
     
 }
