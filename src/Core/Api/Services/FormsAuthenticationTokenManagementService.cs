@@ -71,8 +71,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
                 false,
                 userData);
 
-            var token = FormsAuthentication.Encrypt(ticket);
-            return token;
+            return FormsAuthentication.Encrypt(ticket);
         }
     }
 }

@@ -40,8 +40,7 @@ namespace Brinofen.Web.UI.Areas.Core.Api.Services
                 // Every parameter travels in QueryString, so the request goes to BaseAddress
                 // itself with an empty relative path.
                 var json = wc.DownloadString(string.Empty);
-                var autoCompleteSuggestion = JsonConvert.DeserializeObject<AutoCompleteSuggestions>(json);
-                return autoCompleteSuggestion;
+                return JsonConvert.DeserializeObject<AutoCompleteSuggestions>(json);
             }
         }
 
