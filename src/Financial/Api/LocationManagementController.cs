@@ -106,14 +106,14 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             else
             {
                 // get original location for comparison before update
-                var orignalLocation = _offsiteLocationQueryService.GetOffsiteLocationById(offsiteLocationRequest.EntityId, offsiteLocation.Id.Value);
-                if (orignalLocation == null)
+                var originalLocation = _offsiteLocationQueryService.GetOffsiteLocationById(offsiteLocationRequest.EntityId, offsiteLocation.Id.Value);
+                if (originalLocation == null)
                 {
                     return new HttpResponseMessage(HttpStatusCode.NotFound);
                 }
 
                 // if the status is different
-                if (offsiteLocationRequest.Active != orignalLocation.Active)
+                if (offsiteLocationRequest.Active != originalLocation.Active)
                 {
                     auditTypes.Add("StatusChanged");
                 }
@@ -121,7 +121,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
                 if (offsiteLocationRequest.Address1 != null)
                 {
                     // if the address is different
-                    if (offsiteLocationRequest.Address1 != orignalLocation.Address1)
+                    if (offsiteLocationRequest.Address1 != originalLocation.Address1)
                     {
                         // and either the county is null or the address is not validated
                         if (offsiteLocationRequest.County == null || !addressValidated)
@@ -152,10 +152,10 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
                     {
                         if (useSmartyStreets)
                         {
-                            offsiteLocationRequest.ZipCode = orignalLocation.ZipCode;
-                            offsiteLocationRequest.County = orignalLocation.County;
-                            offsiteLocationRequest.City = orignalLocation.City;
-                            offsiteLocationRequest.State = orignalLocation.State;
+                            offsiteLocationRequest.ZipCode = originalLocation.ZipCode;
+                            offsiteLocationRequest.County = originalLocation.County;
+                            offsiteLocationRequest.City = originalLocation.City;
+                            offsiteLocationRequest.State = originalLocation.State;
                         }
                     }
                 }
