@@ -135,8 +135,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         private void ValidateCashiersAreAuthorized(long entityId, DateTime businessDay,
             List<BankingCloseValidationResponse> results)
         {
-            var isCashiersClosed = _bankingCloseQueryService.ValidateCashiersAreAuthorized(entityId, businessDay);
-            if (!isCashiersClosed)
+            var isCashiersAuthorized = _bankingCloseQueryService.ValidateCashiersAreAuthorized(entityId, businessDay);
+            if (!isCashiersAuthorized)
             {
                 results.Add(new BankingCloseValidationResponse
                 {

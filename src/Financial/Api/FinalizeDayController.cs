@@ -66,8 +66,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
         {
             // Refreshes the stored close before reading it, so this GET also writes; calling it
             // twice for the same day yields the same refresh again.
-            BankingCloseResponse workflowResponse = _bankingCloseQueryService.UpdateAndGetBankingClose(entityId, bankingDate);
-            BankingClose bankingClose = _mapper.Map<BankingClose>(workflowResponse);
+            BankingCloseResponse bankingCloseResponse = _bankingCloseQueryService.UpdateAndGetBankingClose(entityId, bankingDate);
+            BankingClose bankingClose = _mapper.Map<BankingClose>(bankingCloseResponse);
             decimal thirdpartytax = _bankingCloseQueryService.GetThirdPartyTax(entityId, bankingDate);
             // Read with id 0 rather than entityId, so this flag and the tolerance below are the
             // same for every entity.
