@@ -63,8 +63,8 @@ namespace Brinofen.Web.UI.Areas.Financial.Api
             {
                 Id = transactionPettyCashId,
                 ReimburseId = response.Id,
-                DeptId = response.DepartmentId.HasValue ? response.DepartmentId.GetValueOrDefault() : (long?)null,
-                SubjectId = response.SubjectId.HasValue ? response.SubjectId.GetValueOrDefault() : (long?)null
+                DeptId = response.DepartmentId,
+                SubjectId = response.SubjectId
             };
 
             return request;
