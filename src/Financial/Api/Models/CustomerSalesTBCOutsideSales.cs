@@ -134,7 +134,7 @@ namespace Brinofen.Web.UI.Areas.Financial.Api.Models
 
                 // Without a stored sale type, a tender type containing "TBC" gives 1 and anything
                 // else 2. A null TenderType throws here.
-                return TenderType.Contains("TBC") ? 1 : 2;
+                return TenderType.Contains("TBC") ? (int)Enums.OnAccountSaleType.ToBeCollectedSale : (int)Enums.OnAccountSaleType.OutsideSale;
             }
         }
 
