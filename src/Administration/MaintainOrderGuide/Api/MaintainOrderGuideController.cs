@@ -9,7 +9,7 @@ using Brinofen.Services.Shared.Auditing.Interfaces;
 using Brinofen.Services.Shared.Contracts;
 using Brinofen.Web.UI.Areas.Administration.Settings.Api;
 using Brinofen.Web.UI.Areas.Administration.Settings.Api.Models;
-using Brinofen.Web.UI.Areas.Admnistration.MobileOrderGuide.Api.Models;
+using Brinofen.Web.UI.Areas.Administration.MobileOrderGuide.Api.Models;
 using Brinofen.Web.UI.Areas.Core.Api.Interfaces;
 using Brinofen.Web.UI.Areas.Core.Api.Models;
 using Brinofen.Web.UI.Areas.Inventory.Order.Api.Models;

@@ -1,0 +1,3 @@
+namespace Brinofen.Web.UI.Areas.Administration.MobileOrderGuide.Api.Models
+{
+}

@@ -1,3 +1,0 @@
-namespace Brinofen.Web.UI.Areas.Admnistration.MobileOrderGuide.Api.Models
-{
-}
