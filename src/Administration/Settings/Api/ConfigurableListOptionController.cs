@@ -75,9 +75,9 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
         {
             // CultureResponse is mapped to Models.Culture by the map registered in
             // Culture.ConfigureAutoMapping.
-            IEnumerable<CultureResponse> configurableListOptions = _configurableListOptionQueryService.GetActiveLanguages();
+            IEnumerable<CultureResponse> activeLanguages = _configurableListOptionQueryService.GetActiveLanguages();
 
-            return _mapper.Map<IEnumerable<Models.Culture>>(configurableListOptions);
+            return _mapper.Map<IEnumerable<Models.Culture>>(activeLanguages);
         }
 
         /// <summary>
