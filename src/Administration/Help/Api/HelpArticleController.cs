@@ -102,12 +102,12 @@ namespace Brinofen.Web.UI.Areas.Administration.Help.Api
         }
 
         [Permission(Task.Help_HelpArticles_CanView)]
-        public long PostHelpArticleTranslation([FromBody]Models.HelpArticleTranslation helpArticletranslation)
+        public long PostHelpArticleTranslation([FromBody]Models.HelpArticleTranslation helpArticleTranslation)
         {
-            ThrowExceptionIfParameterIsNullOrZeroOrEmpty(helpArticletranslation, "Supplied parameter");
+            ThrowExceptionIfParameterIsNullOrZeroOrEmpty(helpArticleTranslation, "Supplied parameter");
 
 
-            var helpArticleTranslationRequest = _mapper.Map<Brinofen.Administration.Services.Contracts.Requests.HelpArticleTranslationRequest>(helpArticletranslation);
+            var helpArticleTranslationRequest = _mapper.Map<Brinofen.Administration.Services.Contracts.Requests.HelpArticleTranslationRequest>(helpArticleTranslation);
 
             return _helpArticleCommandService.SaveTranslation(helpArticleTranslationRequest);
         }
