@@ -64,7 +64,7 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
             {                        
                 ActionItemId = orderSchedule.ActionItemId, 
                 EntityId= entityId,
-                VendorId = orderSchedule.VendorId != null ? orderSchedule.VendorId : (long)0,
+                VendorId = orderSchedule.VendorId != null ? orderSchedule.VendorId : 0,
                 ActionItemDate = orderSchedule.ActionItemDate,
                 DeliveryDate = orderSchedule.DeliveryDate
             };

@@ -55,8 +55,7 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
         /// </summary>
         public void PostVendorSettingTemplate([FromBody] VendorSettingsTemplate vendorSettingTemplate)
         {
-            // Fields are copied one by one, so a property added to the model must be added here
-            // too. LeadTime needs an explicit cast because the request holds it as a double.
+            // Fields are copied one by one, so a property added to the model must be added here too.
             var vendorSettingsTemplateRequest = new VendorSettingsTemplateRequest
             {
                 AutoClearBackOrder = vendorSettingTemplate.AutoClearBackOrder,
@@ -64,7 +63,7 @@ namespace Brinofen.Web.UI.Areas.Administration.Settings.Api
                 ElectronicOrder = vendorSettingTemplate.ElectronicOrder,
                 EmailOrder = vendorSettingTemplate.EmailOrder,
                 Id = vendorSettingTemplate.Id,
-                LeadTime = (double)vendorSettingTemplate.LeadTime,
+                LeadTime = vendorSettingTemplate.LeadTime,
                 OrderItemCode = vendorSettingTemplate.OrderItemCode,
                 TemplateName = vendorSettingTemplate.TemplateName
             };
